@@ -391,9 +391,9 @@ public partial class GP3Form : Form {
 
         cInt = ColorToInt(CrntColor);
         IntToRGB(cInt,ref r,ref g,ref b);
-        // For example, R 255, G 128, B 0 gives "rgb(255,128,0)" in IntRGB format and "#" plus Hex6
+        // For example, R 255, G 128, B 0 gives "rgb(255,128,0)" in PlainRGB format and "#" plus Hex6
         // of the value in the hex formats.
-        if (TextRGBformat == TextRGBformats.IntRGB) {
+        if (TextRGBformat == TextRGBformats.PlainRGB) {
             clrText = System.Convert.ToString("rgb(") + System.Convert.ToString(r) + System.Convert.ToString(",") + System.Convert.ToString(g) + System.Convert.ToString(",") + System.Convert.ToString(b) + System.Convert.ToString(")\r\n");
         }
         else if (TextRGBformat == TextRGBformats.PlainHEX) {

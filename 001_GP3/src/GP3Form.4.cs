@@ -76,7 +76,7 @@ namespace GP3
                                                 {0,6,11,15,18,20,21}};
         private Color saveCol = SystemColors.Control;
         private Color PalSelGradColor = Color.White;
-        private PaletteArr tmpPalGrad = new PaletteArr(128);
+        private PaletteArr tmpPalGrad = new PaletteArr(128, 0);
         private int PalGradIncrement = 1;
         private bool[] isChkd = new bool[7];
         private int[] Chk6Poses = new int[7];

@@ -156,7 +156,6 @@ namespace GP3
     private static string PMdefaultDir = "";
     private static string inFn = "";
     private static string outFn = "";
-    public enum TextRGBformats { PlainRGB, PlainHEX, StyleHEX, VarHEX, BGStyleHEX, BGVarHEX }
     public static TextRGBformats TextRGBformat = TextRGBformats.PlainRGB;
 
     public class PaletteArr

@@ -134,7 +134,6 @@ namespace GP3 {
     HorizSkiPanel Hski; VertSkiPanel Vski;
     Panel ClipPalCfgPanel;
     internal Image SplashImage;
-    public enum RBstates { VPoff, VPshrunk, VPGetFile, VPGetClip, VPloaded };
     public RBstates RBstate;
     Color VskiBackColor, VskateBackColor;
     Bitmap VPFimg;

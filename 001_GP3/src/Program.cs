@@ -198,9 +198,9 @@ namespace GP3
 
     private void tBtn_Click(System.Object sender, System.EventArgs e)
     {
-        // Click events carry no button information, so the right button state is read from WPF's
-        // Mouse.
-        if (System.Windows.Input.Mouse.RightButton == System.Windows.Input.MouseButtonState.Pressed)
+        // Click events carry no button information, so the right button state is read from
+        // Control.MouseButtons.
+        if ((Control.MouseButtons & MouseButtons.Right) == MouseButtons.Right)
         {
           RBtn = true;
         }
