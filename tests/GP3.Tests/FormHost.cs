@@ -1,0 +1,48 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using GP3;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace GP3.Tests
+{
+    /// <summary>
+    /// Builds GP3Form as Program.Main does, shows it, and reaches its private parts by name.
+    /// </summary>
+    public sealed class FormHost : IDisposable
+    {
+        public readonly GP3Form Form;
+
+        public FormHost()
+        {
+            Form = new GP3Form();
+            Form.Show();
+            Application.DoEvents();
+        }
+
+        public T Get<T>(string name)
+        {
+            FieldInfo f = typeof(GP3Form).GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+            return (T)f.GetValue(f.IsStatic ? null : Form);
+        }
+
+        public object Call(string name, params object[] args)
+        {
+            return typeof(GP3Form).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(Form, args);
+        }
+
+        public void Click(string button)
+        {
+            Get<Button>(button).PerformClick();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            Form.Close();
+            Form.Dispose();
+        }
+    }
+}
