@@ -488,7 +488,7 @@ namespace GP3
             // BMR must already hold the box sizes from GetPictureBoxSizes, because the bitmaps
             // below are allocated from the recorded values rather than from the controls.
             BMR.GPpanelWidth = GPpanel.Width;
-            BMR.GradBoxHeight = GPpanel.Height;
+            BMR.GPpanelHeight = GPpanel.Height;
             HBimg = new Bitmap(BMR.HexagonBoxWidth, BMR.HexagonBoxHeight);
             BMR.HBimgWidth = BMR.HexagonBoxWidth;
             BMR.HBimgHeight = BMR.HexagonBoxHeight;

@@ -39,6 +39,21 @@ namespace GP3.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Raises a control's event through its protected On* method, as a user's action would.</summary>
+        public static void Raise(Control c, string onMethod, EventArgs e)
+        {
+            MethodInfo m = null;
+            for (Type t = c.GetType(); m == null; t = t.BaseType)
+                m = t.GetMethod(onMethod, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+            m.Invoke(c, new object[] { e });
+            Application.DoEvents();
+        }
+
+        public static MouseEventArgs Mouse(MouseButtons b, int x, int y)
+        {
+            return new MouseEventArgs(b, 1, x, y, 0);
+        }
+
         public void Dispose()
         {
             Form.Close();
