@@ -42,13 +42,9 @@ public partial class GP3Form : Form {
         int width;
         int height;
         UInt32 cInt;
-        // coordinates of the mouse
-        Point pt = System.Windows.Forms.Control.MousePosition;
-        // The offsets 6 and 44 turn screen coordinates into bitmap coordinates by allowing for the
-        // form's border and title bar; if the window chrome changes size, the picked pixel shifts.
-        x = pt.X - PalGradBox.Location.X - Location.X - 6;
-        pt = System.Windows.Forms.Control.MousePosition;
-        y = pt.Y - PalGradBox.Location.Y - Location.Y - 44;
+        // coordinates of the mouse in the box, which are those of its bitmap
+        x = e.X;
+        y = e.Y;
         if (PGBimgChk()) {
             width = PGBimg.Width;
             height = PGBimg.Height;
@@ -108,6 +104,7 @@ public partial class GP3Form : Form {
         // The preview palette is laid out again and emptied on every call, so each calculation
         // starts from nothing.
         Init2dVertPaletteBox(PalGradBox,tmpPalGrad,7,7,1);
+        PGBimg = (Bitmap)PalGradBox.Image;
         tmpPalGrad.clearAll();
         int d;
         // A step of 1 takes every plotted entry; with step 4 and PlotLength 10 it reads entries 1,
@@ -127,7 +124,7 @@ public partial class GP3Form : Form {
             }
             // Black is used as the marker for "no colour", so a real black entry is never added to
             // the palette.
-            if (col != Color.Black)tmpPalGrad.add(col);
+            if (!RGBeq(col,Color.Black))tmpPalGrad.add(col);
             n += d;
             // The index is clamped to N, so the last entry is always read even when the step
             // passes it; the loop then stops because n is no longer below N.
@@ -135,7 +132,7 @@ public partial class GP3Form : Form {
             if (n == N) {
                 // This read is not checked against CRcMax the way the read above it is.
                 col = ARGBToColor(0,CRc[n,0],CRc[n,1],CRc[n,2]);
-                if (col != Color.Black) tmpPalGrad.add(col);
+                if (!RGBeq(col,Color.Black)) tmpPalGrad.add(col);
             }
         }
     }
@@ -153,7 +150,7 @@ public partial class GP3Form : Form {
         // copy tmpPalGrad to Pal6(0) trimming excess room
         Pal6[0].TrimFilled(Pal6[0].items());
         // The copy starts at index 1, following the 1-based use of cVarr elsewhere.
-        for (int n = 1; n < tmpPalGrad.items(); n++) {
+        for (int n = 1; n <= tmpPalGrad.items(); n++) {
             Pal6[0].add(IntToColor(tmpPalGrad.cVarr[n]));
         }
         Pal6[0].Show2dVert(PicBox6[0], 0, false);
@@ -783,7 +780,7 @@ public partial class GP3Form : Form {
         head = Pal6[0].Head;
         ndx = Pal6[0].Start;
         items = Pal6[0].items();
-        last = Pal6[0].Last;
+        last = Pal6[0].items();
         // ScrlDirct is 0 when no scroll button is held down.
         if (ScrlDirct == 0) return;
         if (ScrlDirct == ScrollLft) {
@@ -918,7 +915,7 @@ public partial class GP3Form : Form {
     public void copyToClipboard(System.Drawing.Image im) {
         if (!ClipAccessOK) return;
         try {
-            System.Windows.Forms.Clipboard.SetImage(im);
+            System.Windows.Forms.Clipboard.SetImage(new Bitmap(im));
         }
         catch (System.Exception e) {
             System.Windows.Forms.MessageBox.Show(e.Message);

@@ -343,6 +343,22 @@ namespace GP3
             return bit;
         }
 
+        /// <summary>
+        /// The image's PixelFormat, or Undefined (0) once it has been disposed, as GDI+ on Windows
+        /// reports it; Mono throws ArgumentException for a disposed image instead.
+        /// </summary>
+        public static PixelFormat ImgPixelFormat(Image img)
+        {
+            try
+            {
+                return img.PixelFormat;
+            }
+            catch (ArgumentException)
+            {
+                return PixelFormat.Undefined;
+            }
+        }
+
         public bool HBimgChk()
         {
             bool chngd;
@@ -351,7 +367,7 @@ namespace GP3
             bool skipTest = !chngd;
             // A bitmap whose PixelFormat reads as 0 is treated as unusable and is reallocated even
             // when the box size has not changed.
-            if((HBimg != null) && (HBimg.PixelFormat == 0))
+            if((HBimg != null) && (ImgPixelFormat(HBimg) == 0))
             {
                 chngd = true;
             }
@@ -384,7 +400,7 @@ namespace GP3
             bool chngd;
             chngd = PalBox0SzChg();
             bool skipTest = !chngd;
-            if ((pB0img != null) && (pB0img.PixelFormat == 0))
+            if ((pB0img != null) && (ImgPixelFormat(pB0img) == 0))
             {
                 chngd = true;
             }
@@ -412,7 +428,7 @@ namespace GP3
             bool chngd;
             chngd = GradBoxSzChg();
             bool skipTest = !chngd;
-            if ((GBimg != null) && (GBimg.PixelFormat == 0))
+            if ((GBimg != null) && (ImgPixelFormat(GBimg) == 0))
             {
                 chngd = true;
             }
@@ -440,7 +456,7 @@ namespace GP3
             bool chngd;
             chngd = PalGradBoxSzChg();
             bool skipTest = !chngd;
-            if ((PGBimg != null) && (PGBimg.PixelFormat == 0))
+            if ((PGBimg != null) && (ImgPixelFormat(PGBimg) == 0))
             {
                 chngd = true;
             }

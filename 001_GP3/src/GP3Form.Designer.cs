@@ -2327,7 +2327,7 @@ namespace GP3
             this.PalGradIncrUpDown.Name = "PalGradIncrUpDown";
             this.PalGradIncrUpDown.Size = new System.Drawing.Size(80, 20);
             this.PalGradIncrUpDown.TabIndex = 148;
-            this.PalGradIncrUpDown.Click += new System.EventHandler(this.PalGradIncrUpDown_Click);
+            this.PalGradIncrUpDown.ValueChanged += new System.EventHandler(this.PalGradIncrUpDown_Click);
             this.TipRandBtn.SetToolTip(this.PalGradIncrUpDown, "Step of the palette gradient copy");
             // 
             // LineDrawChkBx
