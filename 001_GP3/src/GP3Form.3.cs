@@ -687,11 +687,11 @@ public partial class GP3Form : Form {
         bool ck;
         decimal dec;
         ck = CrntChkBoxR.Checked;
-        // The box is ticked for a moment and the same value is set again, to apply the channel
-        // even when unchecked; the box is then put back as it was.
+        // The box is ticked for a moment and the channel's handler is run with the same value, to
+        // apply the channel even when unchecked; the box is then put back as it was.
         CrntChkBoxR.Checked = true;
         dec = CrntUpDnR.Value;
-        CrntUpDnR.Value = dec;
+        CrntUpDnRH_ValueChanged(CrntUpDnR, e);
         CrntChkBoxR.Checked = ck;
     }
     /// <summary>
@@ -703,7 +703,7 @@ public partial class GP3Form : Form {
         ck = CrntChkBoxG.Checked;
         CrntChkBoxG.Checked = true;
         dec = CrntUpDnG.Value;
-        CrntUpDnG.Value = dec;
+        CrntUpDnGH_ValueChanged(CrntUpDnG, e);
         CrntChkBoxG.Checked = ck;
     }
     /// <summary>
@@ -715,7 +715,7 @@ public partial class GP3Form : Form {
         ck = CrntChkBoxB.Checked;
         CrntChkBoxB.Checked = true;
         dec = CrntUpDnB.Value;
-        CrntUpDnB.Value = dec;
+        CrntUpDnBH_ValueChanged(CrntUpDnB, e);
         CrntChkBoxB.Checked = ck;
     }
     /// <summary>

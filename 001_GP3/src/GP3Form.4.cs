@@ -1088,7 +1088,7 @@ namespace GP3
             }
             int pos = CrntTxtBox.SelectionStart;
             int sel = CrntTxtBox.SelectionLength;
-            int line = CrntTxtBox.GetLineFromCharIndex(pos);
+            int line = CrntTxtBox.Text.Substring(0, pos).Split('\n').Length - 1;
             // Returns without change when the box is empty or the caret is past the last line.
             if (line < 0 || line >= CrntTxtBox.Lines.Length)
             {
@@ -1127,7 +1127,7 @@ namespace GP3
             {
                 int pos = CrntTxtBox.SelectionStart;
                 int sel = CrntTxtBox.SelectionLength;
-                int line = CrntTxtBox.GetLineFromCharIndex(pos);
+                int line = CrntTxtBox.Text.Substring(0, pos).Split('\n').Length - 1;
                 if (line >= 0 && line < CrntTxtBox.Lines.Length)
                 {
                     string curText = CrntTxtBox.Lines[line];
