@@ -587,6 +587,7 @@ namespace GP3
                   {
                     System.Array.Resize(ref Pal6[0].cVarr, nElems);
                   }
+                  System.Array.Clear(Pal6[0].cVarr, 0, nElems);
                   // The file bytes become uint colours in machine byte order, which matches what
                   // FileOutput writes.
                   Buffer.BlockCopy(b, 0, Pal6[0].cVarr, 0, fs);
@@ -631,7 +632,7 @@ namespace GP3
                     height = HexagonBox.Image.Size.Height;
 
                     r = new System.Drawing.Rectangle(0, 0, width, height);
-                    px = HexagonBox.Image.PixelFormat;
+                    px = System.Drawing.Imaging.PixelFormat.Format32bppArgb;
                     bM = new System.Drawing.Bitmap(HexagonBox.Image);
                     HBimg = bM.Clone(r, px);
                     HexagonBox.Image = HBimg;
@@ -848,9 +849,9 @@ namespace GP3
                 if (outputStream.CanWrite)
                 {
                   FSpArr = Pal6[0].items();
-                  // Writes items() words starting at index 0. Text output instead starts at index
-                  // 1.
-                  FileOutput(outputStream, Pal6[0].cVarr, (int)FSpArr);
+                  // Writes the unused slot 0 and then the items() colours, as the .DAT load reads
+                  // them back. Text output instead starts at index 1.
+                  FileOutput(outputStream, Pal6[0].cVarr, (int)FSpArr + 1);
                 }
                 outputStream.Close();
               }
