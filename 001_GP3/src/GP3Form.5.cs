@@ -217,9 +217,9 @@ namespace GP3
 
             int ii, jj; int inSIMe, inSJMe; int l3;
 
-            // The rectangle is scale minus 1 wide. With the outset pen, each drawn block covers
-            // about one scale-sized cell. For example, at scale 4 the rectangle is 3 by 3.
-            j = y1; inSJM = 0; r.Width = s; r.Height = s;
+            // Each source pixel fills one scale-sized cell; libgdiplus draws an outset pen centred,
+            // so the cell is filled rather than outlined.
+            j = y1; inSJM = 0; r.Width = scale; r.Height = scale;
             while (j <= v)
             {
                 i = x1; inREW = 0;
@@ -235,7 +235,7 @@ namespace GP3
                     // The same clamp is applied across the row, ending it when a block would start
                     // past the output width.
                     inSIMe = inREW + s; if (inSIMe >= wd) { inSIMe = wd - 1; } if (inSIMe < inREW) { break; }
-                    g.DrawRectangle(p, r);
+                    using (SolidBrush sb = new SolidBrush(dColor)) { g.FillRectangle(sb, r); }
                     i++;
                     inREW += scale;
                 }

@@ -1424,6 +1424,7 @@ namespace GP3
       {
         VPEnable();
         VPPanelOn = true;
+        VPmode = VPmodeEnum.VPisOn;
       }
       VPSetScale(1);
       GetClipboardImage();
