@@ -105,7 +105,7 @@ namespace GP3
             PanPicBox.Width = hwid; PanPicBox.Height = hhei;
             PanPicBoxSize.Width = hwid; PanPicBoxSize.Height = hhei;
 
-            if (VPFimg != null && VPFimg.PixelFormat != PixelFormat.Undefined)
+            if (VPFimg != null && ImgPixelFormat(VPFimg) != PixelFormat.Undefined)
             {
                 // bm2 is a blank slate-gray canvas of the new box size, and the source image is
                 // drawn at its top-left. A box larger than the image therefore shows gray beyond
@@ -183,8 +183,8 @@ namespace GP3
         }
 
         /// <summary>
-        /// This enlarges by drawing each source pixel as a filled square block using a pen scale
-        /// pixels wide, which avoids calling SetPixel for every output pixel. A negative origin
+        /// This enlarges by drawing each source pixel as a filled square block scale pixels wide,
+        /// which avoids calling SetPixel for every output pixel. A negative origin
         /// returns null.
         /// </summary>
         public Bitmap GetScaledCopy(Bitmap bm, int x1, int y1, int wd, int ht, int scale)
@@ -194,7 +194,7 @@ namespace GP3
             if (x1 < 0 | y1 < 0) { return null; }
             Cursor c = Cursor.Current; Cursor.Current = Cursors.WaitCursor;
             Graphics g = Graphics.FromImage(inBM);
-            Pen p = new Pen(Brushes.Black, scale); p.Alignment = System.Drawing.Drawing2D.PenAlignment.Outset;
+            SolidBrush p = new SolidBrush(Color.Black);
             Rectangle r = new Rectangle(0, 0, 0, 0);
 
             // These are the numbers of whole source pixels that fit the output. For example, a 400
@@ -235,13 +235,13 @@ namespace GP3
                     // The same clamp is applied across the row, ending it when a block would start
                     // past the output width.
                     inSIMe = inREW + s; if (inSIMe >= wd) { inSIMe = wd - 1; } if (inSIMe < inREW) { break; }
-                    using (SolidBrush sb = new SolidBrush(dColor)) { g.FillRectangle(sb, r); }
+                    g.FillRectangle(p, r);
                     i++;
                     inREW += scale;
                 }
                 j++; inSJM += scale;
             }
-            g.Dispose();
+            g.Dispose(); p.Dispose();
             Cursor.Current = c; return inBM;
         }
 

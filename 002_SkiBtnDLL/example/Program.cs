@@ -30,7 +30,6 @@ namespace SkiExample
             VHPanel vh = new VHPanel(0, 0, 200, 200);
             left.Controls.Add(vh);
             SkiPanel rink = new SkiPanel(false, false, 200, 200);
-            rink.Location = new Point(230, 10);
             form.Controls.Add(left);
             form.Controls.Add(rink);
             rink.Location = new Point(230, 10);
