@@ -490,7 +490,7 @@ namespace GP3
     public void GetClipboardImage()
     {
       CheckClipboardAccess();
-      if (ClipAccessOK && Clipboard.ContainsImage())
+      if (ClipAccessOK && Clipboard.GetImage() != null)
       {
         if (PanPicBox.Image != null)
         {
