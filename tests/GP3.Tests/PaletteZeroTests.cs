@@ -72,6 +72,33 @@ namespace GP3.Tests
         }
 
         [Fact]
+        public void CopyPaletteWindowShowsPaletteZeroItsCellsSetScaleAndClosingClipsIt()
+        {
+            using (var h = new FormHost())
+            {
+                Pick(h, 1, MouseButtons.Right);
+                Pick(h, 3, MouseButtons.Right);
+                h.Get<ToolStripMenuItem>("mnuCOPYpal").PerformClick();
+                Application.DoEvents();
+                var clip = h.Get<Form>("ClipForm");
+                var box = h.Get<PictureBox>("ClipBox");
+                Assert.Equal(Color.Lime.ToArgb(), ((Bitmap)box.Image).GetPixel(14, 4).ToArgb());
+                clip.Size = new Size(300, 240);
+                Application.DoEvents();
+                Assert.Equal(box.ClientSize, box.Image.Size);
+                FormHost.Raise(h.Get<Panel>("ClipPalCfgPanel"), "OnMouseClick", FormHost.Mouse(MouseButtons.Left, 100, 10));
+                Assert.Equal(Color.Lime.ToArgb(), ((Bitmap)box.Image).GetPixel(2, 6).ToArgb());
+                Clipboard.Clear();
+                clip.Close();
+                Application.DoEvents();
+                Assert.Null(h.Get<Form>("ClipForm"));
+                Assert.True(Clipboard.ContainsImage());
+                var pal = h.Get<GP3Form.PaletteArr[]>("Pal6");
+                Assert.Equal(pal[1].bmWid, pal[0].XIncr);
+            }
+        }
+
+        [Fact]
         public void LeftScrollButtonMovesPaletteZeroByAColumn()
         {
             using (var h = new FormHost())
