@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GP3;
@@ -47,6 +48,31 @@ namespace GP3.Tests
                 m = t.GetMethod(onMethod, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
             m.Invoke(c, new object[] { e });
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Runs an action that opens modal windows and answers them as a user would: a file dialog
+        /// gets the path typed into its name box and is accepted, any other window (a message box)
+        /// is closed. Returns how many of those other windows were closed.
+        /// </summary>
+        public int Answer(string path, Action action)
+        {
+            int closed = 0;
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != Form).ToList())
+                {
+                    var name = f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType().Name != "DirComboBox");
+                    if (name == null) { f.Close(); closed++; continue; }
+                    name.Text = path;
+                    f.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+                }
+            };
+            timer.Start();
+            try { action(); } finally { timer.Dispose(); }
+            Application.DoEvents();
+            return closed;
         }
 
         public static MouseEventArgs Mouse(MouseButtons b, int x, int y)
