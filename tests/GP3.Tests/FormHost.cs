@@ -53,12 +53,13 @@ namespace GP3.Tests
         /// <summary>
         /// Runs an action that opens modal windows and answers them as a user would: a file dialog
         /// gets the path typed into its name box and is accepted, any other window (a message box)
-        /// is closed. Returns how many of those other windows were closed.
+        /// is closed. Returns how many of those other windows were closed. The answer waits until
+        /// Mono's file dialog has filled its file view: an Open clicked earlier never returns.
         /// </summary>
         public int Answer(string path, Action action)
         {
             int closed = 0;
-            var timer = new Timer { Interval = 300 };
+            var timer = new Timer { Interval = 1500 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != Form).ToList())
