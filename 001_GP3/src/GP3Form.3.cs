@@ -685,12 +685,10 @@ public partial class GP3Form : Form {
     /// </summary>
     private void CrntBtnR_Click(object sender, EventArgs e) {
         bool ck;
-        decimal dec;
         ck = CrntChkBoxR.Checked;
         // The box is ticked for a moment and the channel's handler is run with the same value, to
         // apply the channel even when unchecked; the box is then put back as it was.
         CrntChkBoxR.Checked = true;
-        dec = CrntUpDnR.Value;
         CrntUpDnRH_ValueChanged(CrntUpDnR, e);
         CrntChkBoxR.Checked = ck;
     }
@@ -699,10 +697,8 @@ public partial class GP3Form : Form {
     /// </summary>
     private void CrntBtnG_Click(object sender, EventArgs e) {
         bool ck;
-        decimal dec;
         ck = CrntChkBoxG.Checked;
         CrntChkBoxG.Checked = true;
-        dec = CrntUpDnG.Value;
         CrntUpDnGH_ValueChanged(CrntUpDnG, e);
         CrntChkBoxG.Checked = ck;
     }
@@ -711,10 +707,8 @@ public partial class GP3Form : Form {
     /// </summary>
     private void CrntBtnB_Click(object sender, EventArgs e) {
         bool ck;
-        decimal dec;
         ck = CrntChkBoxB.Checked;
         CrntChkBoxB.Checked = true;
-        dec = CrntUpDnB.Value;
         CrntUpDnBH_ValueChanged(CrntUpDnB, e);
         CrntChkBoxB.Checked = ck;
     }
@@ -780,7 +774,7 @@ public partial class GP3Form : Form {
         head = Pal6[0].Head;
         ndx = Pal6[0].Start;
         items = Pal6[0].items();
-        last = Pal6[0].items();
+        last = items;
         // ScrlDirct is 0 when no scroll button is held down.
         if (ScrlDirct == 0) return;
         if (ScrlDirct == ScrollLft) {

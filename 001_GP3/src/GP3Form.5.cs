@@ -217,8 +217,7 @@ namespace GP3
 
             int ii, jj; int inSIMe, inSJMe; int l3;
 
-            // Each source pixel fills one scale-sized cell; libgdiplus draws an outset pen centred,
-            // so the cell is filled rather than outlined.
+            // Each source pixel fills one scale-sized cell.
             j = y1; inSJM = 0; r.Width = scale; r.Height = scale;
             while (j <= v)
             {

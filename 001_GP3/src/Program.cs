@@ -490,13 +490,14 @@ namespace GP3
     public void GetClipboardImage()
     {
       CheckClipboardAccess();
-      if (ClipAccessOK && Clipboard.GetImage() != null)
+      System.Drawing.Image clipImage = ClipAccessOK ? Clipboard.GetImage() : null;
+      if (clipImage != null)
       {
         if (PanPicBox.Image != null)
         {
           PanPicBox.Image.Dispose();
         }
-        PanPicBox.Image = Clipboard.GetImage();
+        PanPicBox.Image = clipImage;
         int w, h;
         System.Drawing.Bitmap bm;
         System.Drawing.Rectangle R;
