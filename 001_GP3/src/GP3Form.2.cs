@@ -159,6 +159,9 @@ public void GenerateSamples(int opt, bool ToWhite)
 			}
 			col = IntToColor(SampClr);
 			Pal6[i].add(col);
+			// The first random colour becomes the strip's current item, so Migrate takes it to the
+			// corner.
+			if ((opt == 0) & (f == 1)) Pal6[i].Crnt = Pal6[i].items();
 			a--;
 			// The level drops by 4 per entry, so opt 1 and opt 2 fade toward black down the
 			// column.

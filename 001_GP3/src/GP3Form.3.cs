@@ -101,6 +101,10 @@ public partial class GP3Form : Form {
 /// <remarks>May2017</remarks>
     internal void CalcPalGrad() {
 
+        // The plot colours are those of the pair in PalGradBox, computed as ColorBitmap does for
+        // it, since every other drawing overwrites CRc and PlotLength.
+        Corners(1,2,2);
+        GetPlotColors(1,2,Math.Abs(((x31 - x11) / 8) * ((x32 - x12) / 8)),2);
         // The preview palette is laid out again and emptied on every call, so each calculation
         // starts from nothing.
         Init2dVertPaletteBox(PalGradBox,tmpPalGrad,7,7,1);
@@ -299,7 +303,7 @@ public partial class GP3Form : Form {
             col = GetBitmapPxl(GBimg,pp);
             // Black means either that the point was outside the bitmap or that there was no
             // bitmap, so it is not added.
-            if (col != Color.Black) {
+            if (!RGBeq(col,Color.Black)) {
                 Pal6[0].add(col);
                  Pal6[0].Show2dVert(PicBox6[0],0,false);
             }

@@ -287,7 +287,7 @@ namespace GP3
      if (Start == 0) Start = 1;
      // Last is the final index inside the window, clamped to Filled so it never points past the
      // data.
-     if (Last == 0) Last = Start + Nelems - 1;
+     Last = Start + Nelems - 1;
      if (Last > Filled) Last = Filled;
      if (Crnt == 0) Crnt = 1;
      return Filled;
@@ -335,8 +335,8 @@ namespace GP3
     public void remove(int index)
     {
      int k2 = 0;
-     // Items above index move down by one; an index of 0 or past Filled leaves the array as it is
-     // but still drops the count.
+     // Items above index move down by one; an index of 0 or past Filled leaves the palette as it is.
+     if ((index < 1) | (index > Filled)) return;
      for (k2 = index; k2 < Filled; k2++)
      {
        cVarr[k2] = cVarr[k2 + 1];
@@ -642,9 +642,9 @@ namespace GP3
      if (Last >= Filled)
      {  // may have to fix start by ref if Filled <= Nelems
       // If there are fewer items than the window holds, the window shrinks to the items, from Head
-      // to the last one.
+      // to the last one; otherwise it ends on Last.
       if (Filled < (Last - Head + 1)) Last = Head + Filled - 1;
-      Start = Last - Filled + 1;
+      Start = Last - Math.Min(Filled, Nelems) + 1;
       // A positive adjustment leaves a partly shown item, so Start goes one further to bring the
       // last item fully into view.
       if ((AdjFact > 0) & (Filled >= Nelems)) Inc(ref Start, 1);
@@ -799,9 +799,9 @@ namespace GP3
           { 
            if (X0 <= Wmax)
            {
-            // Each pass copies the left X0 pixels over to start at X0, which doubles the drawn
-            // strip across the box.
-            bmap = new Bitmap(Pbox.Image, X0, Hpic);
+            // Each pass copies the left X0 pixels over to start at X0, which repeats the strip's
+            // first pixel column across the box.
+            bmap = GetCopy((Bitmap)Pbox.Image, 0, 0, X0 - 1, Hpic - 1);
             PutBitmap(bmap, Pbox.Image, X0, 0, X0, Hpic);
             X0++;
             bmap.Dispose();
@@ -892,9 +892,9 @@ namespace GP3
           { 
            if (Y0 <= Hmax)
            {
-            // Each pass copies the top Y0 rows down to start at Y0, which doubles the drawn strip
-            // down the box.
-            bmap = new Bitmap(Pbox.Image, Wpic, Y0);
+            // Each pass copies the top Y0 rows down to start at Y0, which repeats the strip's
+            // first pixel row down the box.
+            bmap = GetCopy((Bitmap)Pbox.Image, 0, 0, Wpic - 1, Y0 - 1);
             PutBitmap(bmap, Pbox.Image, 0, Y0, Wpic, Y0);
             Y0++;
             bmap.Dispose();

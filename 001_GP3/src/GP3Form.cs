@@ -293,10 +293,10 @@ namespace GP3 {
       if (ScrollerEnabled & i6ok(crntScroll)) {
         ScrollBox=PicBox6[crntScroll];
         ScrollPal=Pal6[crntScroll];
-        // Scrolling stays between Head and items() - Nelems, so the visible window of Nelems
+        // Scrolling stays between Head and MaxStart(), so the visible window of Nelems
         // entries never runs past the end of the palette.
         ScrollPositionMin=Pal6[crntScroll].Head;
-        ScrollPositionMax=Pal6[crntScroll].items() - Pal6[crntScroll].Nelems;
+        ScrollPositionMax=Pal6[crntScroll].MaxStart();
         ScrollPosition=Pal6[crntScroll].Start;
         // Ticks every 30 ms. Each tick moves at most one position, so a full sweep takes about
         // (max - min) * 30 ms.
@@ -319,15 +319,15 @@ namespace GP3 {
         lock (ScrollBox) {
           if (ScrollPal != null) {
             lock (ScrollPal) {
-              // The bounds are checked again here, so a call at either limit only redraws the
-              // strip and does not recompute it.
+              // The bounds are checked again here, after the tick has moved the position, so a
+              // position outside them only redraws the strip and does not recompute it.
               if (ScrlDirct == ScrollUp) {
-                if (ScrollPosition > ScrollPositionMin) {
+                if (ScrollPosition >= ScrollPositionMin) {
                   ScrollPal.VScalc(ScrollPosition, ScrollPal.Crnt);
                 }
               }
               else if (ScrlDirct == ScrollDown) {
-                if (ScrollPosition < ScrollPositionMax) {
+                if (ScrollPosition <= ScrollPositionMax) {
                   ScrollPal.VScalc(ScrollPosition, ScrollPal.Crnt);
                 }
               }

@@ -60,6 +60,38 @@ namespace GP3.Tests
         }
 
         [Fact]
+        public void RandMovesTheFirstRandomColourOfEachStripToItsCorner()
+        {
+            using (var h = new FormHost())
+            {
+                var pal = h.Get<GP3Form.PaletteArr[]>("Pal6");
+                int[] before = new int[7];
+                for (int i = 1; i <= 6; i++) before[i] = pal[i].items();
+                h.Click("RANDbtn");
+                for (int i = 1; i <= 6; i++)
+                    Assert.Equal(pal[i].ItemColor(before[i] + 1).ToArgb(), h.Get<Button>("GridBtn" + i + i).BackColor.ToArgb());
+            }
+        }
+
+        [Fact]
+        public void HoldingAStripsScrollButtonsReachesItsLastAndFirstItems()
+        {
+            using (var h = new FormHost())
+            {
+                FormHost.Raise(h.Get<Button>("TINTbtn"), "OnMouseDown", FormHost.Mouse(MouseButtons.Left, 5, 5));
+                var pal = h.Get<GP3Form.PaletteArr[]>("Pal6")[1];
+                foreach (string button in new[] { "GPScrlStrpUpBtn1", "GPScrlStrpDnBtn1" })
+                {
+                    FormHost.Raise(h.Get<Button>(button), "OnMouseDown", FormHost.Mouse(MouseButtons.Left, 2, 2));
+                    for (int i = 0; i < pal.items(); i++) h.Call("ScrollTimer_Tick", null, System.EventArgs.Empty);
+                    FormHost.Raise(h.Get<Button>(button), "OnMouseUp", FormHost.Mouse(MouseButtons.Left, 2, 2));
+                    if (button.Contains("Up")) Assert.Equal(pal.items(), pal.Start + pal.Nelems - 1);
+                    else Assert.Equal(1, pal.Start);
+                }
+            }
+        }
+
+        [Fact]
         public void RightClickOnAStripSwatchSelectsItAndAppendsItToPaletteZero()
         {
             using (var h = new FormHost())

@@ -40,11 +40,13 @@ namespace GP3.Tests
             {
                 Pick(h, 1);
                 Pick(h, 5);
+                h.Click("HexDrawAllBtn");
                 h.Get<NumericUpDown>("PalGradIncrUpDown").Value = 16;
                 h.Click("PreviewPalGradCopyBtn");
                 var steps = h.Get<GP3Form.PaletteArr>("tmpPalGrad");
                 int n = steps.items();
                 Assert.InRange(n, 3, 60);
+                Assert.True(steps.ItemColor(1).R > 240 && steps.ItemColor(1).B < 16, steps.ItemColor(1).ToString());
                 h.Click("PalGradCopyBtn");
                 var pal0 = h.Get<GP3Form.PaletteArr[]>("Pal6")[0];
                 Assert.Equal(n, pal0.items());
@@ -88,6 +90,10 @@ namespace GP3.Tests
                 Assert.Equal(box.ClientSize, box.Image.Size);
                 FormHost.Raise(h.Get<Panel>("ClipPalCfgPanel"), "OnMouseClick", FormHost.Mouse(MouseButtons.Left, 100, 10));
                 Assert.Equal(Color.Lime.ToArgb(), ((Bitmap)box.Image).GetPixel(2, 6).ToArgb());
+                FormHost.Raise(h.Get<Panel>("ClipPalCfgPanel"), "OnMouseClick", FormHost.Mouse(MouseButtons.Left, 10, 30));
+                var filled = (Bitmap)box.Image;
+                for (int y = 1; y < filled.Height; y += 7)
+                    for (int x = 0; x < 10; x++) Assert.Equal(filled.GetPixel(x, 0).ToArgb(), filled.GetPixel(x, y).ToArgb());
                 Clipboard.Clear();
                 clip.Close();
                 Application.DoEvents();

@@ -18,6 +18,7 @@ namespace GP3.Tests
         {
             var p = Palette(20, 5);
             Assert.Equal(20, p.items());
+            Assert.Equal(5, p.Last);
             Assert.Equal(1, p.ItemColor(1).R);
             Assert.Equal(20, p.ItemColor(20).R);
             Assert.Equal(Color.White.ToArgb(), p.ItemColor(0).ToArgb());
@@ -39,6 +40,9 @@ namespace GP3.Tests
             Assert.Equal(2, p.ItemColor(2).R);
             Assert.Equal(2, p.getIndex(Color.FromArgb(2, 0, 0)));
             Assert.Equal(0, p.getIndex(Color.Blue));
+            p.remove(0);
+            p.remove(6);
+            Assert.Equal(5, p.items());
         }
 
         [Fact]
@@ -52,7 +56,7 @@ namespace GP3.Tests
             Assert.Equal(16, p.Last);
             p.VScalc(p.Start, 40);
             Assert.Equal(30, p.Crnt);
-            Assert.InRange(p.Start, 1, p.MaxStart());
+            Assert.Equal(p.MaxStart(), p.Start);
             var small = Palette(3, 12);
             small.VScalc(0, 0);
             Assert.Equal(1, small.Start);
