@@ -547,6 +547,7 @@ public partial class GP3Form : Form {
         int g;
         int b;
         color = GPcolorPanel.BackColor;
+        CrntColor = color;
         cInt = ColorToInt(color);
         r = 0;
         g = 0;

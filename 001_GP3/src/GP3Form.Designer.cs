@@ -860,6 +860,8 @@ namespace GP3
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.CrntTxtBox.ContextMenuStrip = this.mnuCrntTxtBox;
+            // Mono gives a TextBox its own ContextMenu and shows it before the ContextMenuStrip.
+            this.CrntTxtBox.ContextMenu = null;
             this.CrntTxtBox.Multiline = true;
             this.CrntTxtBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.CrntTxtBox.Location = new System.Drawing.Point(4, 112);

@@ -45,6 +45,18 @@ namespace GP3.Tests
         }
 
         [Fact]
+        public void AChannelEditAfterOpeningKeepsTheOtherChannelsOfTheShownColour()
+        {
+            using (var h = new FormHost())
+            {
+                h.Click("CrntColorBtn");
+                h.Get<CheckBox>("CrntChkBoxR").Checked = true;
+                h.Get<NumericUpDown>("CrntUpDnRH").DownButton();
+                Assert.Equal(0xFEFFFF, h.Get<Panel>("GPcolorPanel").BackColor.ToArgb() & 0xFFFFFF);
+            }
+        }
+
+        [Fact]
         public void ALineWithoutAColourChangesNothingAndChannelButtonsApply()
         {
             using (var h = Opened())
