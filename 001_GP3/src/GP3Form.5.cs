@@ -528,17 +528,18 @@ namespace GP3
             {
                 PanLimits.X = wd; Hski.Enabled = true; Hski.SetHRange(0, wd);
                 // The pan position is pulled back inside the new limit, so a change of scale or
-                // image never leaves the view past the edge.
+                // image never leaves the view past the edge; an axis that fits goes back to 0 with
+                // its skate.
                 if (PanPos.X > wd) { PanPos.X = wd; }
                 Hski.SetHSkate(PanPos.X);
-            } else { Hski.Enabled = false; }
+            } else { Hski.Enabled = false; PanPos.X = 0; Hski.SetHSkate(0); }
 
             if (ht > 0)
             {
                 PanLimits.Y = ht; Vski.Enabled = true; Vski.SetVRange(0, ht);
                 if (PanPos.Y > ht) { PanPos.Y = ht; }
                 Vski.SetVSkate(PanPos.Y);
-            } else { Vski.Enabled = false; }
+            } else { Vski.Enabled = false; PanPos.Y = 0; Vski.SetVSkate(0); }
 
         }
 

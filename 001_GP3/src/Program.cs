@@ -621,6 +621,8 @@ namespace GP3
                     PanPicBox.SizeMode = PictureBoxSizeMode.Normal;
                     bm.Dispose();
                     ImageLoaded = true;
+                    // A new picture opens at the top left, as a clipboard load does.
+                    PanPos.X = 0; PanPos.Y = 0;
                   }
                   else
                   {

@@ -141,6 +141,12 @@ public class SkatePanel : Panel
         Dx = (cols == 1) ? 0 : btnCol[ClickButton] - 1;
         GrDy = (rows == 1) ? 0 : btnRow[ClickButton] - 1;
         BtnDown = true;
+        // The Click is raised once the button's other MouseDown handlers have run, so what the
+        // Click's handlers set is not overwritten by them.
+        BeginInvoke(new MethodInvoker(Arrow_Click));
+    }
+    private void Arrow_Click()
+    {
         OnClick(EventArgs.Empty);
         repeatTimer.Interval = FirstDelay;
         if (BtnDown) repeatTimer.Start();

@@ -1164,6 +1164,9 @@ public class SkiPanel : Panel
     #region EXEMPLAR
     void Vice_MouseDown(object sender, MouseEventArgs e) //mimic three panels
     {
+        // Mono hands the ice a disabled skate's own coordinates on MouseDown; the pointer gives the ice's.
+        Point pt = ((Control)sender).PointToClient(Control.MousePosition);
+        e = new MouseEventArgs(e.Button, e.Clicks, pt.X, pt.Y, e.Delta);
         VsetLocations(e.X, e.Y);
         btnDnOnVSkate = onVSkate;
         Vmvng = false;
@@ -1277,6 +1280,9 @@ public class SkiPanel : Panel
     #region EXEMPLAR
     void Hice_MouseDown(object sender, MouseEventArgs e) //mimic three panels
     {
+        // Mono hands the ice a disabled skate's own coordinates on MouseDown; the pointer gives the ice's.
+        Point pt = ((Control)sender).PointToClient(Control.MousePosition);
+        e = new MouseEventArgs(e.Button, e.Clicks, pt.X, pt.Y, e.Delta);
         HsetLocations(e.X, e.Y);
         btnDnOnHSkate = onHSkate;
         Hmvng = false;
@@ -1373,6 +1379,9 @@ public class SkiPanel : Panel
     #region EXEMPLAR
     void VHice_MouseDown(object sender, MouseEventArgs e) //mimic three panels
     {
+        // Mono hands the ice a disabled skate's own coordinates on MouseDown; the pointer gives the ice's.
+        Point pt = ((Control)sender).PointToClient(Control.MousePosition);
+        e = new MouseEventArgs(e.Button, e.Clicks, pt.X, pt.Y, e.Delta);
         VHsetLocations(e.X, e.Y);
         btnDnOnVHSkate = onVHSkate;
         VHmvng = false;

@@ -10,7 +10,7 @@ namespace GP3.Tests
     public class ViewerTests
     {
         [Fact]
-        public void LoadedPictureAtScaleTwoPannedOneStepClosesIntoTheHexagonBox()
+        public void LoadedPictureAtScaleTwoPannedOneStepClosesIntoTheHexagonBoxAndAZoomOutThatFitsViewsItFromTheTop()
         {
             using (var h = new FormHost())
             {
@@ -25,6 +25,8 @@ namespace GP3.Tests
                 h.Click("VPBtnSca2");
                 var ski = h.Get<VertSkiPanel>("Vski");
                 int top = ski.VSkate.Location.Y;
+                Cursor.Position = ski.VIce.PointToScreen(new Point(5, top + 3));
+                Application.DoEvents();
                 FormHost.Raise(ski.VIce, "OnMouseDown", FormHost.Mouse(MouseButtons.Left, 5, top + 3));
                 FormHost.Raise(ski.VIce, "OnMouseUp", FormHost.Mouse(MouseButtons.Left, 5, top + 3));
                 Button down = ski.VSkate.Btn9Arr[5];
@@ -36,6 +38,9 @@ namespace GP3.Tests
                 Assert.Equal(Color.FromArgb(1, 0, 9).ToArgb(), img.GetPixel(0, 0).ToArgb());
                 Assert.Equal(Color.FromArgb(1, 0, 9).ToArgb(), img.GetPixel(1, 1).ToArgb());
                 Assert.Equal(Color.FromArgb(2, 2, 9).ToArgb(), img.GetPixel(4, 2).ToArgb());
+                h.Click("VPBtnOnOff");
+                h.Click("VPBtnSca1");
+                Assert.Equal(Color.FromArgb(0, 0, 9).ToArgb(), ((Bitmap)h.Get<PictureBox>("PanPicBox").Image).GetPixel(0, 0).ToArgb());
             }
         }
     }
