@@ -437,7 +437,7 @@ public void ClearPictureBox(PictureBox pbox, Color col)
 	int ht = pbox.Height;
 	pbox.Image.Dispose();
 	Bitmap b = new Bitmap(wd, ht);
-	Color col1 = SystemColors.ControlDark;
+	Color col1 = col;
 	ClearBitmap(b, col1);
 	pbox.Image = b;
 	pbox.Invalidate();
@@ -658,7 +658,7 @@ public void HexDrawEdges(int deltaK)
 	}
 	// now draw the strip outlines
 	for (i = 1; i <= 6; i++)
-	{ for (j = i + 1; j <= 7; j++)
+	{ for (j = i + 1; j <= 6; j++)
 		{	MakeStrip(g, i, j);
 		}
 	}

@@ -442,11 +442,11 @@ public partial class GP3Form : Form {
             // "10, 20,30" to split.
             s = s.Remove(k, 4);
             k = s.IndexOf(")");
+            // Input without ")" or with anything but exactly three parts is rejected.
+            isLegal = false;
             if (k >= 0) {
                 s = s.Substring(0, k);
                 ss = s.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-                // Anything but exactly three parts leaves isLegal true with r, g and b at 0, so
-                // such input is taken as black.
                 if (ss.Length == 3) {
                     isLegal = int.TryParse(ss[0], out r);
                     if (isLegal) isLegal = int.TryParse(ss[1], out g);
@@ -938,6 +938,7 @@ public partial class GP3Form : Form {
                 else {
                     // A copy is made as a new Bitmap, so the caller owns an image of its own.
                     img = new Bitmap(im);
+                    im.Dispose();
                 }
             }   // if not null
         }

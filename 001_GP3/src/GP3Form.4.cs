@@ -1100,19 +1100,19 @@ namespace GP3
         }
         private void CrntTxtBoxKeyDown(object sender, KeyEventArgs e)
         {
-            if ((e.KeyCode & Keys.Up) == Keys.Up)
+            if (e.KeyCode == Keys.Up)
             {
                 sendKeyMsg = true;
             }
-            else if ((e.KeyCode & Keys.Down) == Keys.Down)
+            else if (e.KeyCode == Keys.Down)
             {
                 sendKeyMsg = true;
             }
-            else if ((e.KeyCode & Keys.Home) == Keys.Home)
+            else if (e.KeyCode == Keys.Home)
             {
                 sendKeyMsg = true;
             }
-            else if ((e.KeyCode & Keys.End) == Keys.End)
+            else if (e.KeyCode == Keys.End)
             {
                 sendKeyMsg = true;
             }

@@ -68,12 +68,12 @@ namespace GP3
         }
 
         /// <summary>
-        /// Below 20 pixels in either direction there is no room for the picture next to the 22
-        /// pixel bars, so the panel is switched off instead of being laid out.
+        /// Below 24 client pixels in either direction there is no room for the picture next to the
+        /// 22 pixel bars, so the panel is switched off instead of being laid out.
         /// </summary>
         public void VPSizeCheck()
         {
-            if (VPpanel.Height < 20 | VPpanel.Width < 20)
+            if (VPpanel.ClientSize.Height < 24 | VPpanel.ClientSize.Width < 24)
                 { VPDisable(); return; }
 
             int wid, hei;
@@ -116,7 +116,7 @@ namespace GP3
                 // across resizes.
                 if (PanPicBox.Image != null) { PanPicBox.Image.Dispose(); }
                 PanPicBox.Image = bm2; PutBitmap(bm1, PanPicBox.Image, 0, 0, bm1.Width, bm1.Height);
-                PanPicBox.Invalidate(); VPFimg = bm1;
+                PanPicBox.Invalidate(); VPFimg.Dispose(); VPFimg = bm1;
                 // Both the scale factors and the pan limits depend on the box size, so they are
                 // recalculated after every resize.
                 CalcMulFactors(); CalcPanLimits();
@@ -288,6 +288,8 @@ namespace GP3
             g.DrawImage(inBM, 0, 0, inRect, GraphicsUnit.Pixel); g.Dispose();
 
             pB.SizeMode = PictureBoxSizeMode.Zoom;
+            // The old view is disposed, unless it is the source image itself.
+            if (pB.Image != null && pB.Image != inBM) { pB.Image.Dispose(); }
             pB.Image = outBM;
             pB.Invalidate();
             // The fix button image is switched only when moving out of the normal state, so
@@ -322,6 +324,8 @@ namespace GP3
             // A redraw is skipped while a selection frame is active, because replacing the image
             // would disturb the XOR frame on screen.
             if (RBstate != RBstates.NoRB || !ImageLoaded) return;
+            // The old view is disposed, unless the box shows the source image itself.
+            if (PanPicBox.Image != null && PanPicBox.Image != VPFimg) { PanPicBox.Image.Dispose(); }
             if (VPscale == 1)
             {
                 i = PanPos.X + PanPicBox.Width - 1; j = PanPos.Y + PanPicBox.Height - 1;
@@ -718,7 +722,8 @@ namespace GP3
             if (RBstate == RBstates.NoRB) { return; }
             int inLV, inTV, ax, iwcale, bx, cx;
 
-            if (RBstate == RBstates.FBandOn & RBaShown)
+            // Only a left release commits, as only a left press sets startPoint in box coordinates.
+            if (RBstate == RBstates.FBandOn & RBaShown & (e.Button & MouseButtons.Left) == MouseButtons.Left)
             {
                 ax = (int)startPoint.X;
                 iwcale = (int)startPoint.Y;
@@ -727,6 +732,8 @@ namespace GP3
                 // 250.
                 PanPos.X = (int)Math.Round(VPFimgSize.Width * ((ax - RBwidth / 2.0) / PanPicBoxSize.Width));
                 PanPos.Y = (int)Math.Round(VPFimgSize.Height * ((iwcale - RBheight / 2.0) / PanPicBoxSize.Height));
+                // A frame centred near the left or top edge starts at the image's edge.
+                if (PanPos.X < 0) { PanPos.X = 0; } if (PanPos.Y < 0) { PanPos.Y = 0; }
                 REPimg = GetScaledCopy(VPFimg, PanPos.X, PanPos.Y, HexagonBox.Width, HexagonBox.Height, VPscale);
                 HexagonBox.Image = REPimg;
                 if (HBimg != null) { HBimg.Dispose(); }
@@ -736,12 +743,14 @@ namespace GP3
                 RBstate = RBstates.NoRB;
                 CheckVPbtns();
             }
-            else if (RBstate == RBstates.RBandOn)
+            else if (RBstate == RBstates.RBandOn & (e.Button & MouseButtons.Left) == MouseButtons.Left)
             {
                 LbtnDown = false;
                 // The last frame is erased before the selection is taken, so no XOR frame is left
-                // on screen.
+                // on screen. A band dragged up or left is then turned round so that its Left and
+                // Top are its top-left corner.
                 ControlPaint.DrawReversibleFrame(theRectangle, rubberColor, FrameStyle.Dashed);
+                theRectangle = Rectangle.FromLTRB(Math.Min(theRectangle.Left, theRectangle.Right), Math.Min(theRectangle.Top, theRectangle.Bottom), Math.Max(theRectangle.Left, theRectangle.Right), Math.Max(theRectangle.Top, theRectangle.Bottom));
                 inLV = theRectangle.Left; inTV = theRectangle.Top;
 
 
@@ -805,6 +814,7 @@ namespace GP3
                 gbw = inLV + PanPicBox.Width - 1; gbh = inTV + PanPicBox.Height - 1;
                 REPimg = GetCopy(VPFimg, inLV, inTV, gbw, gbh);
 
+                if (PanPicBox.Image != null && PanPicBox.Image != VPFimg) { PanPicBox.Image.Dispose(); }
                 PanPicBox.Image = REPimg;
                 PanPicBox.Invalidate();
             }

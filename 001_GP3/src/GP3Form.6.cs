@@ -461,6 +461,7 @@ namespace GP3
            g.DrawLine(pen, rect.Left, rect.Top, rect.Right, rect.Top);
          }
        }
+       fillBrush.Dispose(); pen.Dispose();
        g.Dispose();
      }
      return bmap;

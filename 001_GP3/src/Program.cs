@@ -509,13 +509,14 @@ namespace GP3
         R = new System.Drawing.Rectangle(0, 0, w, h);
         PxF = PanPicBox.Image.PixelFormat;
         // Copying into a new Bitmap and then cloning at the source pixel format gives VPFimg its
-        // own pixels, separate from the clipboard image. The temporary copy is disposed.
+        // own pixels, separate from the clipboard image. The temporary copy and the clipboard
+        // image are disposed.
         bm = new System.Drawing.Bitmap(PanPicBox.Image);
         VPFimg = bm.Clone(R, PxF);
         PanPicBox.Image = VPFimg;
         VPFimgSize = VPFimg.Size;
         PanPicBox.SizeMode = PictureBoxSizeMode.Normal;
-        bm.Dispose();
+        bm.Dispose(); clipImage.Dispose();
         ImageLoaded = true;
       }
     }
@@ -616,6 +617,7 @@ namespace GP3
                     PxF = PanPicBox.Image.PixelFormat;
                     bm = new System.Drawing.Bitmap(PanPicBox.Image);
                     VPFimg = bm.Clone(R, PxF);
+                    PanPicBox.Image.Dispose();
                     PanPicBox.Image = VPFimg;
                     VPFimgSize = VPFimg.Size;
                     PanPicBox.SizeMode = PictureBoxSizeMode.Normal;
@@ -638,6 +640,7 @@ namespace GP3
                     px = System.Drawing.Imaging.PixelFormat.Format32bppArgb;
                     bM = new System.Drawing.Bitmap(HexagonBox.Image);
                     HBimg = bM.Clone(r, px);
+                    HexagonBox.Image.Dispose();
                     HexagonBox.Image = HBimg;
                     bM.Dispose();
                   }
@@ -649,6 +652,7 @@ namespace GP3
                   // The dialog stream is closed because the file is reopened by name as text.
                   inputStream.Close();
                   inputStream.Dispose();
+                  tw = null;
                   try
                   {
                     tw = System.IO.File.OpenText(inFn);
@@ -723,6 +727,7 @@ namespace GP3
                   }
                   catch (System.Exception F)
                   {
+                    if (tw != null) tw.Close();
                     System.Windows.Forms.MessageBox.Show("Reading File " + inFn + "\nFailed: " + F.Message);
                   }
                   break;

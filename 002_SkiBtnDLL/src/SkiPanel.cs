@@ -713,7 +713,7 @@ public class SkiPanel : Panel
         //Skate
         VSkateInit(0, 0, VIwid - 2, 2 * VIwid, init);
         //GoUp (second)
-        GoUpBtnInit(inc_left, 2, 16, 16, init);
+        GoUpBtnInit(inc_left, 2, btnWd, btnHt, init);
         // The track is the ice height minus the skate height. The last valid top is therefore
         // vTrack - 1, which the pixel limits enforce.
         vTrack = VIce.Height - VSkate.Height;
@@ -1730,15 +1730,16 @@ public class SkiPanel : Panel
     {
         if (Vert && !Horiz)
         {
-            // vRange counts the values inclusively: lo 0 and hi 99 gives 100. vRangeToPixFactor is
-            // not recomputed here, unlike in SetVRange, so the old factor stays in use until
-            // vRecalc runs.
+            // vRange counts the values inclusively: lo 0 and hi 99 gives 100. The factor is
+            // recomputed, as in SetVRange.
             VRange.Min = lo; VRange.Max = hi; vRange = hi - lo + 1;
+            vRecalc();
         }
 
         if (Horiz && !Vert)
         {
             HRange.Min = lo; HRange.Max = hi; hRange = hi - lo + 1;
+            hRecalc();
         }
     }
     #region EXEMPLAR

@@ -38,5 +38,15 @@ namespace GP3.Tests
                 Assert.False(ski.VSkate.BtnDown);
             }
         }
+
+        [Fact]
+        public void SetRangeOnAVerticalPanelScalesTheSkateToTheNewRange()
+        {
+            var ski = new VertSkiPanel(22, 200);
+            // Range 0..1 counts two values over the track, so value 1 sits half way down it.
+            ski.SetRange(0, 1);
+            ski.SetVSkate(1);
+            Assert.Equal((ski.VSkateLims.Max + 1) / 2, ski.VSkate.Top);
+        }
     }
 }
