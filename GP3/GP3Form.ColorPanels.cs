@@ -103,8 +103,8 @@ public partial class GP3Form : Form {
 
         // The plot colours are those of the pair in PalGradBox, computed as ColorBitmap does for
         // it, since every other drawing overwrites CRc and PlotLength.
-        Corners(1,2,2);
-        GetPlotColors(1,2,Math.Abs(((x31 - x11) / 8) * ((x32 - x12) / 8)),2);
+        Corners(1,2,DimPalGradBox);
+        GetPlotColors(1,2,Math.Abs(((x31 - x11) / 8) * ((x32 - x12) / 8)),DimPalGradBox);
         // The preview palette is laid out again and emptied on every call, so each calculation
         // starts from nothing.
         Init2dVertPaletteBox(PalGradBox,tmpPalGrad,7,7,1);
@@ -199,9 +199,9 @@ public partial class GP3Form : Form {
             CrntChkBtnIndex = kk;
             hScrollBar1.Minimum = 0;
             hScrollBar1.Maximum = 255;
-            // The value is reduced with % PBPiNE before being put on the scroll bar, whose range
+            // The value is reduced with % 256 before being put on the scroll bar, whose range
             // is set to 0 to 255 just above.
-            nn = (int)up.Value % PBPiNE;
+            nn = (int)up.Value % 256;
             hScrollBar1.Value = nn;
             for (int n = 1; n <= 6; n++) {
                 // Each strip's start position is recorded and its deltas are reset, so later
@@ -814,7 +814,7 @@ public partial class GP3Form : Form {
         // test in GPpalScroll matches the current layout.
         ScrollLft = -Pal6[0].NelemsY;
         ScrlDirct = ScrollLft;
-        TypeOfScroll = 2;
+        TypeOfScroll = ScrollGPpal;
         //Update the timer
         ScrollTimer.Interval = 100;
         ScrollTimer.Enabled = true;
@@ -823,7 +823,7 @@ public partial class GP3Form : Form {
     }
     private void GPpalScrlLftBtn_MouseUp(object sender,  MouseEventArgs e) {
         ScrlDirct = 0;
-        TypeOfScroll = 0;
+        TypeOfScroll = ScrollNone;
         //Stop the timer.
         ScrollTimer.Stop();
         ScrollTimer.Enabled = false;
@@ -831,7 +831,7 @@ public partial class GP3Form : Form {
     private void GPpalScrlRtBtn_MouseDown(object sender,  MouseEventArgs e) {
         ScrollRt = Pal6[0].NelemsY;
         ScrlDirct = ScrollRt;
-        TypeOfScroll = 2;
+        TypeOfScroll = ScrollGPpal;
         //Update the timer
         ScrollTimer.Interval = 100;
         ScrollTimer.Enabled = true;
@@ -840,7 +840,7 @@ public partial class GP3Form : Form {
     }
     private void GPpalScrlRtBtn_MouseUp(object sender,  MouseEventArgs e) {
         ScrlDirct = 0;
-        TypeOfScroll = 0;
+        TypeOfScroll = ScrollNone;
         //Stop the timer.
         ScrollTimer.Stop();
         ScrollTimer.Enabled = false;
@@ -982,12 +982,13 @@ public partial class GP3Form : Form {
         form = (Control)sender;
         Size siz;
         siz = form.ClientRectangle.Size;
-        // Modes 1 and 2 draw the palette upright, and mode 3 draws it on its side.
-        if ((ClipBoxMode == 1) | (ClipBoxMode == 2)) {
+        // ClipFromPal and ClipFromVertPal draw the palette upright, and ClipFromHorizPal draws it
+        // on its side.
+        if ((ClipBoxMode == ClipFromPal) | (ClipBoxMode == ClipFromVertPal)) {
             PalLoadForm(false);
             PalDrawForm(false);
         }
-        else if (ClipBoxMode == 3) {
+        else if (ClipBoxMode == ClipFromHorizPal) {
             PalLoadForm(true);
             PalDrawForm(true);
         }
@@ -1123,10 +1124,10 @@ public partial class GP3Form : Form {
         if (!ClipFormExists) { 
             MakePalClipForm();
             if (ClipFormValid()) {
-                Boolean loadHoriz = ((ClipBoxMode == 3));
+                Boolean loadHoriz = ((ClipBoxMode == ClipFromHorizPal));
                 PalLoadForm(loadHoriz);
                 PalDrawForm(loadHoriz);
-                ClipBoxMode = 1;
+                ClipBoxMode = ClipFromPal;
                 CPCfgPanelEnable();
                 ClipForm.Show();
             }
@@ -1178,24 +1179,24 @@ public partial class GP3Form : Form {
         }
         // Fill Max, Full Possible Pic
         else if (row == 14) {
-            ClipBoxMode = 3;
+            ClipBoxMode = ClipFromHorizPal;
             FillToMaxDim = true;
             ClipForm.Text = "One moment, please...  Working!";
         }
         // Fill Max, Actual Palette Size
         else if (row == 15) {
-            ClipBoxMode = 3;
+            ClipBoxMode = ClipFromHorizPal;
             FillToMaxDim = false;
         }
         // Fill Max, Full Possible Pic
         else if (row == 16) {
-            ClipBoxMode = 2;
+            ClipBoxMode = ClipFromVertPal;
             FillToMaxDim = true;
             ClipForm.Text = "One moment, please...  Working!";
         }
         // Fill Max, Actual Palette Size
         else if (row == 17) {
-            ClipBoxMode = 2;
+            ClipBoxMode = ClipFromVertPal;
             FillToMaxDim = false;
         }
         ClipBox.BackColor = PalDividerColor;

@@ -573,14 +573,11 @@ namespace GP3
               switch (q)
               {
                 case 1:  //  Native VP format
-                  // This allocation is replaced at once by ReadAllBytes.
-                  b = new byte[VPBiNE];
                   b = System.IO.File.ReadAllBytes(inFn);   // Read entire file at once 
                   fs = b.Length;
-                  // Rounds the word count up to a whole number of VPBiNE blocks, always adding one
-                  // more block. For example, 40 bytes with VPBiNE = 8 gives (10 / 8 + 1) * 8 = 16
-                  // words.
-                  nElems = ((fs >> 2) / VPBiNE + 1) * VPBiNE;
+                  // Rounds the word count up to a whole number of 64-word blocks, always adding one
+                  // more block. For example, 40 bytes give (10 / 64 + 1) * 64 = 64 words.
+                  nElems = ((fs >> 2) / 64 + 1) * 64;
                   if (Pal6[0].cVarr == null)
                   {
                     Pal6[0].cVarr = new uint[nElems];
@@ -1064,8 +1061,8 @@ namespace GP3
       int i, j;
       int n = 0;
       n = GetBtnIndexes(sender, out i, out j, out v);
-      // Only the up (13..18) and down (19..24) bands start scrolling. Up buttons scroll +1 and
-      // down buttons scroll -1.
+      // Only the up (13..18) and down (19..24) bands start scrolling. Up buttons scroll +1
+      // (ScrollDown, toward the end) and down buttons scroll -1 (ScrollUp, toward the head).
       if (n == 0 & v > 12 & v <= 24)
       {
         crntStrip = v;
@@ -1076,11 +1073,11 @@ namespace GP3
         }
         if (v > 18)
         {
-          ScrlDirct = -1;
+          ScrlDirct = ScrollUp;
         }
         else
         {
-          ScrlDirct = 1;
+          ScrlDirct = ScrollDown;
         }
         crntScroll = crntStrip;
         ScrollerEnabled = true;
@@ -1250,14 +1247,14 @@ namespace GP3
 
     private void RANDbtn_Click(System.Object sender, System.EventArgs e)
     {
-      GenerateSamples(0, false);
+      GenerateSamples(RandOpt, false);
       Migrate();
       HexDrawAllBtn_Click((Object)sender, e);
     }
 
     private void GRAYbtn_Click(System.Object sender, System.EventArgs e)
     {
-      GenerateSamples(2, false);
+      GenerateSamples(GrayOpt, false);
     }
 
     /// <summary>
@@ -1272,12 +1269,12 @@ namespace GP3
     private void TINTbtn_MouseClick(System.Object sender, System.Windows.Forms.MouseEventArgs e)
     {
       RBtn = (e.Button == MouseButtons.Right);
-      GenerateSamples(1, RBtn);
+      GenerateSamples(TintOpt, RBtn);
     }
 
     private void TINTbtn_Click(System.Object sender, System.EventArgs e)
     {
-      GenerateSamples(1, RBtn);
+      GenerateSamples(TintOpt, RBtn);
       RBtn = false;
     }
 

@@ -113,7 +113,7 @@ public void GenerateSamples(int opt, bool ToWhite)
 	int c = 0;
 	int e = 1;
 	int f = 0;
-	int g = VPBiNE;
+	int g = 64;
 	uint SampClr = 0, samp = 0;
 	Color col;
 	// Columns 1..6 pair up as 1,2 / 3,4 / 5,6, giving byte position b of 0, 1 and 2.
@@ -123,12 +123,12 @@ public void GenerateSamples(int opt, bool ToWhite)
 		f = 1;
 		e = i;
 		Modd(ref e, 3);
-		if (opt == 0)
+		if (opt == RandOpt)
 		{ r1.NextBytes(rand1);
 			r1.NextBytes(rand2);
 			r1.NextBytes(rand3);
 		}
-		// A column gets at most VPBiNE entries and never more than 255. The random arrays are
+		// A column gets at most 64 entries and never more than 255. The random arrays are
 		// indexed by a, which counts down from 255, so they need at least 256 bytes.
 		while ((a > 0) & (f <= g))
 		{ if (i == 1) b = 0;
@@ -137,14 +137,14 @@ public void GenerateSamples(int opt, bool ToWhite)
 			if (i == 4) b = 1;
 			if (i == 5) b = 2;
 			if (i == 6) b = 2;
-			if (opt == 0)
+			if (opt == RandOpt)
 			{ samp = (uint)(rand1[a] + (rand2[a] << 8) + (rand3[a] << 16));
 				SampClr = samp << 8 * b | samp & (uint)(0xFFFFFF >> 8 * (2 - b));
 				if (((i == 2) | (i == 4)) | (i == 6))
 				{ SampClr = ROL(SampClr, ((4 + b) * (b + i)));
 				}
 			}
-			else if (opt == 1)
+			else if (opt == TintOpt)
 			{ if (i % 2 == 0)
 				{ SampClr = (ROL((uint)c, (8 * ((i + 3) % 3))) + ROL((uint)c, (8 * ((i + 2) % 3))));
 				}
@@ -154,14 +154,14 @@ public void GenerateSamples(int opt, bool ToWhite)
 				if (ToWhite)
 				 SampClr = ~SampClr;
 			}
-			else if (opt == 2)
+			else if (opt == GrayOpt)
 			{ SampClr = ((uint)c + ROL((uint)c, 8) + ROL((uint)c, 16));
 			}
 			col = IntToColor(SampClr);
 			Pal6[i].add(col);
 			// The first random colour becomes the strip's current item, so Migrate takes it to the
 			// corner.
-			if ((opt == 0) & (f == 1)) Pal6[i].Crnt = Pal6[i].items();
+			if ((opt == RandOpt) & (f == 1)) Pal6[i].Crnt = Pal6[i].items();
 			a--;
 			// The level drops by 4 per entry, so opt 1 and opt 2 fade toward black down the
 			// column.
@@ -212,12 +212,12 @@ public void GetPlotColors(int a, int b, int length, int flg)
 	// larger than CRcMax.
 	if (L > CRcMax) L = CRcMax;
 	for (i = 0; i < 3; i++)
-	{ if (flg == 2)
+	{ if (flg == DimPalGradBox)
 		{ SaveRGB[1, i] = ClrRGB[a, i];
 			SaveRGB[2, i] = ClrRGB[b, i];
-			// For flg 2 the two corner rows are overwritten with the selected palette colours for
-			// this computation only. The originals sit in SaveRGB and are put back after the fill
-			// loop, so the hexagon colours are unchanged on return.
+			// For DimPalGradBox the two corner rows are overwritten with the selected palette
+			// colours for this computation only. The originals sit in SaveRGB and are put back
+			// after the fill loop, so the hexagon colours are unchanged on return.
 			ClrRGB[a, i] = SelPalRGB[1, i];
 			ClrRGB[b, i] = SelPalRGB[2, i];
 		}
@@ -254,7 +254,7 @@ public void GetPlotColors(int a, int b, int length, int flg)
 	}
 	PlotLength = L;
 	for (i = 0; i < 3; i++)
-	{ if (flg == 2)
+	{ if (flg == DimPalGradBox)
 		{ ClrRGB[a, i] = SaveRGB[1, i];
 			ClrRGB[b, i] = SaveRGB[2, i];
 		}
@@ -543,7 +543,7 @@ public void StoreUpDowns(int a, int b)
 }
 
 public void Corners(int M1, int M2, int flg)
-{ if (flg == 1)
+{ if (flg == DimGradBox)
 	{ x11 = GradBox.Location.X;
 	x12 = GradBox.Location.Y;
 	x31 = x11 + GradBox.Width - 1;
@@ -553,7 +553,7 @@ public void Corners(int M1, int M2, int flg)
 	x41 = x11;
 	x42 = x32;
 	}
-	else if (flg == 2)
+	else if (flg == DimPalGradBox)
 	{ x11 = 0;
 		x12 = 0;
 		x31 = x11 + PalGradBox.Width - 1;
@@ -592,8 +592,8 @@ public void ColorStrip(Graphics g, int K1, int K2, int flag)
 { int L = PlotLength;
 // use GradCorners table for computing the corners
 // corners are: (K1,K2,1), (K1,K2,4), (K1,K2,2), (K1,K2,3)
-  if (flag == 0) { Modd(ref K1, 6); Modd(ref K2, 6); }
-	if (flag != 0)
+  if (flag == NoBoxDim) { Modd(ref K1, 6); Modd(ref K2, 6); }
+	if (flag != NoBoxDim)
 	{ Corners(K1, K2, flag); }
   else
 	{	HexCorners(K1, K2);
@@ -607,10 +607,10 @@ public void ColorStrip(Graphics g, int K1, int K2, int flag)
     int y2x = x42; // x42 = GradCross y4, x42 -> 4
 		i = x21 - x11;
 		j = x22 - x12;
-    // The strip length in pixels is the edge length from corner 1 to corner 2. For GradBox (flag
-    // 1) the box width is used instead.
+    // The strip length in pixels is the edge length from corner 1 to corner 2. For GradBox
+    // (DimGradBox) the box width is used instead.
     L = (int)Math.Round(Math.Sqrt(i * i + j * j));
-		if (flag == 1) L = i;
+		if (flag == DimGradBox) L = i;
 		if (L >= CRcMax) L = 4095;
 		deltax = (float)i / L;
     // Screen y grows downward, so the y step is negated here and subtracted again when plotting.
@@ -649,7 +649,7 @@ public void HexDrawEdges(int deltaK)
 	// first draw the colored strips
 	for (j = 1; j <= 6; j++)
 	{ MakeStrip(g, j, j + deltaK);
-		ColorStrip(g, j, j + deltaK, 0);
+		ColorStrip(g, j, j + deltaK, NoBoxDim);
 	}
 	// next draw the dots
 	for (i = 1; i <= 6; i++)
@@ -732,7 +732,7 @@ public void HexDrawEdge(int K1, int K2) // called by strip clicks etc.
   g.DrawEllipse(CircPen[i1], Pnode[i1, 0] - Dh, Pnode[i1, 1] - Dh, circD, circD);
   if (DrawLines) g.DrawEllipse(BlackPen, Pnode[i1, 0] - circD, Pnode[i1, 1] - circD, D2, D2);
 
-	ColorStrip(g, K1, K2, 0);
+	ColorStrip(g, K1, K2, NoBoxDim);
   MakeStrip(g, K1, K2);
 	g.Dispose();
 	HexagonBox.Image = HBimg;
@@ -775,14 +775,14 @@ public void DrawGradBox(int K1, int K2)
 { if (!GBimgChk()) return;
   Graphics g;
 	g = Graphics.FromImage(GBimg);
-	ColorStrip(g, K1, K2, 1);
+	ColorStrip(g, K1, K2, DimGradBox);
 	g.Dispose();
 	GradBox.Image = GBimg;
 }
 
 public void ColorBitmap(Graphics g, int K1, int K2, int siz, int flag)
 {
-	if (flag == 0) return;
+	if (flag == NoBoxDim) return;
 	int i;
 	Color col, lastcol;
 	int j, k, j1x, x1c, y1c, x2c, y2c;
@@ -849,7 +849,7 @@ public void DrawPalGradBox(int K1, int K2)
 { if (!PGBimgChk()) return;
   Graphics g;
 	g = Graphics.FromImage(PGBimg);
-	ColorBitmap(g, K1, K2, 8, 2);
+	ColorBitmap(g, K1, K2, 8, DimPalGradBox);
 	g.Dispose();
 	PalGradBox.Image = PGBimg;
 }

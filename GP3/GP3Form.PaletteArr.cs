@@ -270,11 +270,11 @@ namespace GP3
     public int add(System.Drawing.Color col)
     {
      UInt32 v = GP3Form.ColorToInt(col);
-     // The array grows by GP3Form.PSBiNE slots once Filled reaches the last usable index, so the
+     // The array grows by 32 slots once Filled reaches the last usable index, so the
      // growth cost is paid only now and then.
      if (Filled >= maxIndx)
      {
-      Array.Resize<UInt32>(ref cVarr, (cVarr.Length + GP3Form.PSBiNE));
+      Array.Resize<UInt32>(ref cVarr, (cVarr.Length + 32));
      }
      maxIndx = cVarr.Length - 1;
      Filled++;

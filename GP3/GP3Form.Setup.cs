@@ -237,12 +237,12 @@ namespace GP3
 
         public bool GPpanelSzChg()
         {
-            // A change in either dimension counts. Setting bit 2 marks HBimg for rebuilding by
+            // A change in either dimension counts. Setting HBiNE marks HBimg for rebuilding by
             // HBimgChk.
             bool chngd = !(BMR.GPpanelWidth == GPpanel.Width) | !(BMR.GPpanelHeight == GPpanel.Height);
             if (chngd)
             {
-                BMdiffFlg |= 1 << 2;
+                BMdiffFlg |= HBiNE;
             }
             if (chngd)
             {
@@ -256,7 +256,7 @@ namespace GP3
             bool chngd = !(BMR.HexagonBoxWidth == HexagonBox.Width) | !(BMR.HexagonBoxHeight == HexagonBox.Height);
             if (chngd)
             {
-                BMdiffFlg |= 1 << 2;
+                BMdiffFlg |= HBiNE;
             }
             return chngd;
         }
@@ -273,7 +273,7 @@ namespace GP3
             chngd = !(BMR.PalBox0Width == PalBox0.Width) | !(BMR.PalBox0Height == PalBox0.Height);
             if (chngd)
             {
-                BMdiffFlg |= 1 << 3;
+                BMdiffFlg |= pB0iNE;
             }
             return chngd;
         }
@@ -283,7 +283,7 @@ namespace GP3
             bool chngd = !(BMR.GradBoxWidth == GradBox.Width) | !(BMR.GradBoxHeight == GradBox.Height);
             if(chngd)
             {
-                BMdiffFlg |= 1 << 4;
+                BMdiffFlg |= GBiNE;
             }
             return chngd;
         }
@@ -293,7 +293,7 @@ namespace GP3
             bool chngd = !(BMR.PalGradBoxWidth == PalGradBox.Width) | !(BMR.PalGradBoxHeight == PalGradBox.Height);
             if (chngd)
             {
-                BMdiffFlg |= 1 << 5;
+                BMdiffFlg |= PSBiNE;
             }
             return chngd;
         }
@@ -302,7 +302,7 @@ namespace GP3
         {
             if (!(BMR.GPpanelWidth == GPpanel.Width) | !(BMR.GPpanelHeight == GPpanel.Height))
             {
-                BMdiffFlg |= 1 << 3;
+                BMdiffFlg |= pB0iNE;
             }
             // This is recalculated on every call, so the PalBox0 comparison below always sees the
             // current layout.
@@ -310,22 +310,19 @@ namespace GP3
             if (!(BMR.HexagonBoxWidth == HexagonBox.Width) | !(BMR.HexagonBoxHeight == HexagonBox.Height))
             {
                 PalBox0SizeCalc();
-                BMdiffFlg |= 1 << 2;
+                BMdiffFlg |= HBiNE;
             }
             if (!(BMR.PalBox0Width == PalBox0.Width) | !(BMR.PalBox0Height == PalBox0.Height))
             {
-                BMdiffFlg |= 1 << 3;
+                BMdiffFlg |= pB0iNE;
             }
             if (!(BMR.GradBoxWidth == GradBox.Width) | !(BMR.GradBoxHeight == GradBox.Height))
             {
-                BMdiffFlg |= 1 << 4;
+                BMdiffFlg |= GBiNE;
             }
             if (!(BMR.PalGradBoxWidth == PalGradBox.Width) | !(BMR.PalGradBoxHeight == PalGradBox.Height))
             {
-                // PSBiNE is the flag that belongs to PalGradBox, in the same way that bit 2
-                // belongs to HexagonBox, bit 3 to PalBox0 and bit 4 to GradBox. PGBimgChk tests
-                // and clears this same constant.
-                BMdiffFlg |= GP3Form.PSBiNE;
+                BMdiffFlg |= PSBiNE;
             }
         }
 
@@ -371,10 +368,10 @@ namespace GP3
             {
                 chngd = true;
             }
-            // The bitmap is rebuilt when the box has resized or when bit 2 is still pending from
+            // The bitmap is rebuilt when the box has resized or when HBiNE is still pending from
             // an earlier size check. After a successful rebuild the bit is cleared, so the rebuild
             // happens only once for each change.
-            if (chngd | DiffFlag(1 << 2))
+            if (chngd | DiffFlag(HBiNE))
             {
                 if (HBimg != null)
                 {
@@ -387,7 +384,7 @@ namespace GP3
                     BMR.HBimgWidth = HexagonBox.Width;
                     BMR.HBimgHeight = HexagonBox.Height;
                     skipTest = true;
-                    BMdiffFlg &= ~(1 << 2);
+                    BMdiffFlg &= ~HBiNE;
                 }
             }
             // Returns true when the size has not changed or when the bitmap was just rebuilt to
@@ -404,7 +401,7 @@ namespace GP3
             {
                 chngd = true;
             }
-            if (chngd | DiffFlag(1 << 3))
+            if (chngd | DiffFlag(pB0iNE))
             {
                 if (pB0img != null)
                 {
@@ -417,7 +414,7 @@ namespace GP3
                     BMR.pB0imgWidth = PalBox0.Width;
                     BMR.pB0imgHeight = PalBox0.Height;
                     skipTest = true;
-                     BMdiffFlg &= ~(1 << 3);
+                     BMdiffFlg &= ~pB0iNE;
                 }
             }
             return skipTest;
@@ -432,7 +429,7 @@ namespace GP3
             {
                 chngd = true;
             }
-            if (chngd | DiffFlag(1 << 4))
+            if (chngd | DiffFlag(GBiNE))
             {
                 if(GBimg != null)
                 {
@@ -445,7 +442,7 @@ namespace GP3
                     BMR.GBimgWidth = GradBox.Width;
                     BMR.GBimgHeight = GradBox.Height;
                     skipTest = true;
-                    BMdiffFlg &= ~(1 << 4);
+                    BMdiffFlg &= ~GBiNE;
                 }
             }
             return skipTest;
@@ -463,7 +460,7 @@ namespace GP3
             // This mirrors HBimgChk, with one difference. When the box already shows an image, the
             // replacement is created first, then the old image is disposed, and then the new one
             // is assigned.
-            if (chngd | DiffFlag(GP3Form.PSBiNE))
+            if (chngd | DiffFlag(PSBiNE))
             {
                 if (PalGradBox.Image != null)
                 {
@@ -493,7 +490,7 @@ namespace GP3
                     BMR.PalGradBoxWidth = PalGradBox.Width;
                     BMR.PalGradBoxHeight = PalGradBox.Height;
                     skipTest = true;
-                    BMdiffFlg &= ~(GP3Form.PSBiNE);
+                    BMdiffFlg &= ~PSBiNE;
                 }
             }
             return skipTest;
@@ -617,12 +614,11 @@ namespace GP3
 
         private void GP3Form_Resize(object sender, EventArgs e)
         {
-            Size szf = Size;
             // Size checks run only when the window is at or above its minimum size. Very small
             // sizes could give non-positive widths to the bitmap allocations.
-            if (szf.Width >= 800)               //Window Minimum Width from GP3Form.cs[Design]
+            if (Size.Width >= MinimumSize.Width)
             {
-                if (Size.Height >= 600)         //Window Minimum Height from GP3Form.cs[Design]
+                if (Size.Height >= MinimumSize.Height)
                 {
                     CheckPictureBoxSizes();
                 }

@@ -219,13 +219,13 @@ namespace GP3 {
       GridButtonArr[5,1]=GridBtn51;GridButtonArr[5,2]=GridBtn52;GridButtonArr[5,3]=GridBtn53;GridButtonArr[5,4]=GridBtn54;GridButtonArr[5,5]=GridBtn55;GridButtonArr[5,6]=GridBtn56;
       GridButtonArr[6,1]=GridBtn61;GridButtonArr[6,2]=GridBtn62;GridButtonArr[6,3]=GridBtn63;GridButtonArr[6,4]=GridBtn64;GridButtonArr[6,5]=GridBtn65;GridButtonArr[6,6]=GridBtn66;
       // Slot 0 is the horizontal palette box; it is built with the same argument (1) as strip 1.
-      PicBox6[0]=PalBox0;Pal6[0]=new PaletteArr(VPBiNE,1);
-      PicBox6[1]=PalBox1;Pal6[1]=new PaletteArr(VPBiNE,1);
-      PicBox6[2]=PalBox2;Pal6[2]=new PaletteArr(VPBiNE,2);
-      PicBox6[3]=PalBox3;Pal6[3]=new PaletteArr(VPBiNE,3);
-      PicBox6[4]=PalBox4;Pal6[4]=new PaletteArr(VPBiNE,4);
-      PicBox6[5]=PalBox5;Pal6[5]=new PaletteArr(VPBiNE,5);
-      PicBox6[6]=PalBox6;Pal6[6]=new PaletteArr(VPBiNE,6);
+      PicBox6[0]=PalBox0;Pal6[0]=new PaletteArr(64,1);
+      PicBox6[1]=PalBox1;Pal6[1]=new PaletteArr(64,1);
+      PicBox6[2]=PalBox2;Pal6[2]=new PaletteArr(64,2);
+      PicBox6[3]=PalBox3;Pal6[3]=new PaletteArr(64,3);
+      PicBox6[4]=PalBox4;Pal6[4]=new PaletteArr(64,4);
+      PicBox6[5]=PalBox5;Pal6[5]=new PaletteArr(64,5);
+      PicBox6[6]=PalBox6;Pal6[6]=new PaletteArr(64,6);
       // The strips are initialised and reloaded before the vertical 2D box is set up, because that
       // box takes its bitmap width and height from Pal6[1].
       InitPaletteStrips(); Pal6Reload();
@@ -339,21 +339,20 @@ namespace GP3 {
       }
     }
     /// <summary>
-    /// Rotates left within a 32-bit word; PSBiNE (1 &lt;&lt; 5) is used as the width, so it must
-    /// stay 32 while ROL and ROR rely on it.
+    /// Rotates left within a 32-bit word.
     /// </summary>
     public uint ROL(uint inp,int bits) {const uint maxi_32=UInt32.MaxValue;
       // With bits reduced to 0, the mask ~(maxi_32 >> 0) is zero, so the right-hand term adds
       // nothing even though the shift count of 32 wraps to 0. For example, ROL(0x80000001, 1)
       // gives 0x00000003.
-      bits %= PSBiNE; uint outp=(inp << bits | (inp & ~(maxi_32 >> bits)) >> (PSBiNE -bits));return outp;
+      bits %= 32; uint outp=(inp << bits | (inp & ~(maxi_32 >> bits)) >> (32 -bits));return outp;
     }
     /// <summary>
     /// Mirror of ROL: the bits shifted off the low end come back in at the top, using the same
-    /// 32-bit width from PSBiNE.
+    /// 32-bit width.
     /// </summary>
     public uint ROR(uint inp,int bits) {const uint maxi_32 = UInt32.MaxValue;
-      bits %= PSBiNE; uint outp=(inp >> bits | (inp & ~(maxi_32 << bits)) << (PSBiNE -bits));return outp;
+      bits %= 32; uint outp=(inp >> bits | (inp & ~(maxi_32 << bits)) << (32 -bits));return outp;
     }
     /// <summary>
     /// Expects 0..15. 0..9 map to '0'..'9' (offset 48) and 10..15 map to 'A'..'F' (offset 55).
