@@ -669,16 +669,15 @@ public class SkiPanel : Panel
     #region EXEMPLAR
     void VHResize(object sender, EventArgs e) //resized to fence limits
     {
-        // The sender is this panel. The fence comes from its own DisplayRectangle, and the
-        // parent's client rectangle is read but then replaced.
+        // The sender is this panel. The fence comes from its own DisplayRectangle, once it has a
+        // parent.
         Control c = (Control)sender;
         Control d = c.Parent;
         if (d != null)
         {
-            Rectangle r = d.ClientRectangle;
             // Order matters here. SetFence must recompute VHfence before the strip inits, which
             // take their length from VHfence, and before the ice is sized.
-            r = c.DisplayRectangle;
+            Rectangle r = c.DisplayRectangle;
             SetFence(r);
             VSkiPanelInit(22, VHfence.Height, false);
             HSkiPanelInit(VHfence.Width, 22, false);
@@ -1010,16 +1009,16 @@ public class SkiPanel : Panel
     }
     public void VlocAdjust(int x, int y)
     {
-        int tlx = y - VvppDY;
+        int tly = y - VvppDY;
         // A computed top of exactly 0 is ignored unless the pointer is within 2 px of the top. The
         // same holds for HlocAdjust with x.
-        if (!(tlx == 0) || (y <= 2))
+        if (!(tly == 0) || (y <= 2))
         {
-            if (tlx < 0) tlx = 0;
+            if (tly < 0) tly = 0;
             // Positions at or beyond ice height minus skate height are dropped, not clamped. A
             // fast drag past the bottom leaves the skate at its last accepted spot.
-            if (tlx < VIce.Height - VSkate.Height)
-                VSetSkatePos(tlx);
+            if (tly < VIce.Height - VSkate.Height)
+                VSetSkatePos(tly);
             VSkate.Invalidate(); VIce.Invalidate();
         }
     }
@@ -1084,14 +1083,14 @@ public class SkiPanel : Panel
        //exited panel earlier and not been caught
         Point p = HIce.PointToClient(Cursor.Position);
         int curX = p.X;
-        int icsht = HSkate.Width;
+        int icswd = HSkate.Width;
         if (curX < HSkate.Location.X)
         {
             HsetLocations(curX, 0);
             HlocAdjust(curX, 0);
             // This mirrors the horizontal grab offset against the skate width after re-entry to
             // the left of the skate.
-            HvppDX = icsht - HvppDX;
+            HvppDX = icswd - HvppDX;
         }
 
     }
