@@ -38,7 +38,7 @@ public partial class GP3Form : Form {
     private void PalGradBox_MouseMove(object sender,  MouseEventArgs e) {
         int x;
         int y;
-        Color color = new Color();
+        Color color;
         int width;
         int height;
         UInt32 cInt;
@@ -228,7 +228,7 @@ public partial class GP3Form : Form {
         int n,k;
         int nn;
         int Kidx;
-        int mv,pv;
+        int mv;
         int Dn;
         bool doUp;
 
@@ -290,7 +290,7 @@ public partial class GP3Form : Form {
     private void MixModeBtn_Click(object sender,  EventArgs e) {
     }
 
-    private void gradBox1_MouseClick(object sender, MouseEventArgs e) {
+    private void GradBox_MouseClick(object sender, MouseEventArgs e) {
 
         // Right Click / Mouse select puts exact pixel cVar in palette0
         // Doesn't move the LR lines or the selected palette index
@@ -331,7 +331,7 @@ public partial class GP3Form : Form {
         }
         return color;
     }
-    private void GpBox_MouseClick(object sender, MouseEventArgs e) {
+    private void HexagonBox_MouseClick(object sender, MouseEventArgs e) {
         // Right Click / Mouse select puts exact pixel cVar in palette0
         // Doesn't move the LR lines or the selected palette index
 
@@ -363,7 +363,7 @@ public partial class GP3Form : Form {
         }
         else {
             StoreCrntClr();
-            HideCrntCrlPanel();
+            HideCrntClrPanel();
             CrntColorPanelOn = false;
         }
     }
@@ -395,22 +395,22 @@ public partial class GP3Form : Form {
         // For example, R 255, G 128, B 0 gives "rgb(255,128,0)" in PlainRGB format and "#" plus Hex6
         // of the value in the hex formats.
         if (TextRGBformat == TextRGBformats.PlainRGB) {
-            clrText = System.Convert.ToString("rgb(") + System.Convert.ToString(r) + System.Convert.ToString(",") + System.Convert.ToString(g) + System.Convert.ToString(",") + System.Convert.ToString(b) + System.Convert.ToString(")\r\n");
+            clrText = "rgb(" + r + "," + g + "," + b + ")\r\n";
         }
         else if (TextRGBformat == TextRGBformats.PlainHEX) {
-            clrText = System.Convert.ToString("#") + System.Convert.ToString(Hex6((int)cInt)) + System.Convert.ToString("; \r\n");
+            clrText = "#" + Hex6((int)cInt) + "; \r\n";
         }
         else if (TextRGBformat == TextRGBformats.StyleHEX) {
-            clrText = System.Convert.ToString("color: #") + System.Convert.ToString(Hex6((int)cInt)) + System.Convert.ToString("; \r\n");
+            clrText = "color: #" + Hex6((int)cInt) + "; \r\n";
         }
         else if (TextRGBformat == TextRGBformats.VarHEX) {
-            clrText = System.Convert.ToString("color=\"#") + System.Convert.ToString(Hex6((int)cInt)) + System.Convert.ToString("\" \r\n");
+            clrText = "color=\"#" + Hex6((int)cInt) + "\" \r\n";
         }
         else if (TextRGBformat == TextRGBformats.BGStyleHEX) {
-            clrText = System.Convert.ToString("background-color: #") + System.Convert.ToString(Hex6((int)cInt)) + System.Convert.ToString("; \r\n");
+            clrText = "background-color: #" + Hex6((int)cInt) + "; \r\n";
         }
         else if (TextRGBformat == TextRGBformats.BGVarHEX) {
-            clrText = System.Convert.ToString("background-color=\"#") + System.Convert.ToString(Hex6((int)cInt)) + System.Convert.ToString("\" \r\n");
+            clrText = "background-color=\"#" + Hex6((int)cInt) + "\" \r\n";
         }
         CrntTxtBox.Text = CrntTxtBox.Text + clrText;
         ClrBtnClicked = false;
@@ -532,7 +532,7 @@ public partial class GP3Form : Form {
         CrntColorPanel.Enabled = true;
         CrntColorPanel.Visible = true;
     }
-    public void HideCrntCrlPanel() {
+    public void HideCrntClrPanel() {
         CrntColorPanel.Visible = false;
         CrntColorPanel.Enabled = false;
         CrntColorPanel.SendToBack();
@@ -748,7 +748,7 @@ public partial class GP3Form : Form {
     /// </summary>
     private void PalBox0_MouseClick(object sender,  MouseEventArgs e) {
         int index;
-        Color color = new Color();
+        Color color;
         System.Drawing.Point pt;
         if (PicBox6[0] == null) {
             return;
@@ -954,15 +954,8 @@ public partial class GP3Form : Form {
         Boolean bb = false;
         if ((ClipForm != null) & (ClipBox != null)) {
             if (ClipForm.Controls.Contains(ClipBox)) {
-                Size iSiz;
-                iSiz = new Size();
-                Size sSiz;
-                sSiz = new Size();
-                Rectangle r;
-                r = new Rectangle();
-                r = ClipForm.ClientRectangle;
-                iSiz = r.Size;
-                sSiz = ClipBox.Size;
+                Size iSiz = ClipForm.ClientRectangle.Size;
+                Size sSiz = ClipBox.Size;
                 // The form counts as valid only when the box fills the client area exactly.
                 if ((iSiz.Width == sSiz.Width) & (iSiz.Height == sSiz.Height)) {
                     bb = true;
@@ -978,10 +971,6 @@ public partial class GP3Form : Form {
     /// Reload and redraw as resized.
     /// </remarks>
     private void ClipFormResize(object sender,  EventArgs e) {
-        Control form;
-        form = (Control)sender;
-        Size siz;
-        siz = form.ClientRectangle.Size;
         // ClipFromPal and ClipFromVertPal draw the palette upright, and ClipFromHorizPal draws it
         // on its side.
         if ((ClipBoxMode == ClipFromPal) | (ClipBoxMode == ClipFromVertPal)) {
@@ -1022,8 +1011,7 @@ public partial class GP3Form : Form {
     ///  A Form
     /// </returns>
     public System.Windows.Forms.Form newForm() {
-        Form frm = null;
-        frm = new Form();
+        Form frm = new Form();
         if (frm != null) {
             try {
                 frm.Size = new Size(320,200);
@@ -1045,15 +1033,8 @@ public partial class GP3Form : Form {
         if (ClipForm != null) {
             ClipBox = new System.Windows.Forms.PictureBox();
             FillToMaxDim = false;
-            Point pt = new Point(0,0);
-            Size siz;
-            siz = new Size();
-            Rectangle r;
-            r = new Rectangle();
-            r = ClipForm.ClientRectangle;
-            siz = r.Size;
-            ClipBox.Size = siz;
-            ClipBox.Location = pt;
+            ClipBox.Size = ClipForm.ClientRectangle.Size;
+            ClipBox.Location = new Point(0,0);
             ClipBox.Dock = System.Windows.Forms.DockStyle.Fill;
             ClipForm.Controls.Add(ClipBox);
             ClipBox.BackColor = PalDividerColor;

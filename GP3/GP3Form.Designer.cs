@@ -573,7 +573,7 @@ namespace GP3
             this.HexagonBox.Size = new System.Drawing.Size(400, 400);
             this.HexagonBox.TabIndex = 2;
             this.HexagonBox.TabStop = false;
-            this.HexagonBox.MouseClick += new System.Windows.Forms.MouseEventHandler(this.GpBox_MouseClick);
+            this.HexagonBox.MouseClick += new System.Windows.Forms.MouseEventHandler(this.HexagonBox_MouseClick);
             // 
             // VPpanel
             // 
@@ -1312,7 +1312,7 @@ namespace GP3
             this.GradBox.Size = new System.Drawing.Size(400, 40);
             this.GradBox.TabIndex = 65;
             this.GradBox.TabStop = false;
-            this.GradBox.MouseClick += new System.Windows.Forms.MouseEventHandler(this.gradBox1_MouseClick);
+            this.GradBox.MouseClick += new System.Windows.Forms.MouseEventHandler(this.GradBox_MouseClick);
             // 
             // GridArrPanel
             // 
@@ -2342,7 +2342,7 @@ namespace GP3
             this.LineDrawChkBx.Size = new System.Drawing.Size(120, 24);
             this.LineDrawChkBx.TabIndex = 149;
             this.LineDrawChkBx.Text = "Lines";
-            this.LineDrawChkBx.Click += new System.EventHandler(this.LineDrawChkBox1_Click);
+            this.LineDrawChkBx.Click += new System.EventHandler(this.LineDrawChkBx_Click);
             // 
             // GPcolorPanel
             // 

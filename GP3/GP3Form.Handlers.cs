@@ -28,7 +28,7 @@ namespace GP3
           k = 1;
           if (n > 30)
           {
-            if ((Object)sender == (Object)PalToGridBtnArr[n - 30])
+            if (sender == PalToGridBtnArr[n - 30])
             {
               found = true;
               T = n;
@@ -36,7 +36,7 @@ namespace GP3
           }
           else if (n > 24)
           {
-            if ((Object)sender == (Object)StripToHexBtnArr[n - 24])
+            if (sender == StripToHexBtnArr[n - 24])
             {
               found = true;
               T = n;
@@ -44,7 +44,7 @@ namespace GP3
           }
           else if (n > 18)
           {
-            if ((Object)sender == (Object)GPScrlStrpDnBtnArr[n - 18])
+            if (sender == GPScrlStrpDnBtnArr[n - 18])
             {
               found = true;
               T = n;
@@ -52,7 +52,7 @@ namespace GP3
           }
           else if (n > 12)
           {
-            if ((Object)sender == (Object)GPScrlStrpUpBtnArr[n - 12])
+            if (sender == GPScrlStrpUpBtnArr[n - 12])
             {
               found = true;
               T = n;
@@ -60,13 +60,13 @@ namespace GP3
           }
           else if (n > 6)
           {
-            if ((Object)sender == (Object)ScrollActivateButtonArr[n - 6])
+            if (sender == ScrollActivateButtonArr[n - 6])
             {
               found = true;
               T = n;
             }
           }
-          else if ((Object)sender == (StripToGridButtonArr[n]))
+          else if (sender == StripToGridButtonArr[n])
           {
             found = true;
             T = n;
@@ -77,7 +77,7 @@ namespace GP3
           {
             while ((!found) & (k <= 6))
             {
-              if ((Object)sender == (Object)GridButtonArr[n, k])
+              if (sender == GridButtonArr[n, k])
               {
                 found = true;
               }
@@ -190,7 +190,6 @@ namespace GP3
         t1 = GetBtnIndexes(sender, out n, out k, out T);
         if (T == 0 & n == k &(!(t1 == 0)))
         {
-          GetButton(n, k, T);
           tBtn_Click(sender, e);
         }
       }
@@ -225,9 +224,8 @@ namespace GP3
         uint r;
         int l;
         System.Drawing.Color sCRnt;
-        // These are octal-looking literals, but C# reads them as decimal, so the range is 31..36,
-        // the PalToGrid buttons.
-        if (T > 030 && T <= 036)
+        // T 31..36 are the PalToGrid buttons.
+        if (T > 30 && T <= 36)
         {
             CrntColor = selectedColor;
             w = (GetButton(i, j, T));
@@ -255,8 +253,8 @@ namespace GP3
                     Primaries = false;
                     b = (GetButton(btnIndex, btnIndex, 0));
                     b.BackColor = color;
-                    midBtn_Click((Object)sender, e);
-                    HexDrawAllBtn_Click((Object)sender, e);
+                    midBtn_Click(sender, e);
+                    HexDrawAllBtn_Click(sender, e);
                 }
             }
             else if (T <= 12)
@@ -329,7 +327,6 @@ namespace GP3
                 SetClrRGB(btnIndex, color.R, color.G, color.B);
                 w.BackColor = color;
                 Primaries = false;
-                ColorToInt(color);
                 // A colour is added to strip i only when getIndex returns 0 (not found). It is
                 // inserted after the current item, which then becomes the current item.
                 l = Pal6[i].getIndex(color);
@@ -425,7 +422,7 @@ namespace GP3
       SetPrimaries();
     }
 
-    private void LineDrawChkBox1_Click(System.Object sender, System.EventArgs e)
+    private void LineDrawChkBx_Click(System.Object sender, System.EventArgs e)
     {
       EnableLines = LineDrawChkBx.Checked;
     }
@@ -437,7 +434,6 @@ namespace GP3
     public System.Drawing.Color GPgetColorUsingDialog()
     // Returns (color, selected by the colorDialog.ShowDialog box)
     {
-      System.Drawing.Color nC;
       colorDialog1.Color = CrntColor;
       if (NoColorDialog)
       {
@@ -447,8 +443,7 @@ namespace GP3
       if (colorDialog1.ShowDialog() == DialogResult.OK)
       {
         Primaries = false;
-        nC = colorDialog1.Color;
-        return nC;
+        return colorDialog1.Color;
       }
       return CrntColor;
     }
@@ -546,7 +541,7 @@ namespace GP3
           System.Drawing.Bitmap bM;
           System.Drawing.Rectangle r;
           System.Drawing.Imaging.PixelFormat px;
-          System.IO.TextReader tw;
+          System.IO.TextReader tr;
           int startIndex;
           int lineno;
           System.Drawing.Color col;
@@ -572,7 +567,7 @@ namespace GP3
               q = GPopenFileDialog.FilterIndex;
               switch (q)
               {
-                case 1:  //  Native VP format
+                case 1:  // Array as binary (.DAT)
                   b = System.IO.File.ReadAllBytes(inFn);   // Read entire file at once 
                   fs = b.Length;
                   // Rounds the word count up to a whole number of 64-word blocks, always adding one
@@ -592,13 +587,13 @@ namespace GP3
                   Buffer.BlockCopy(b, 0, Pal6[0].cVarr, 0, fs);
                   Pal6[0].TrimFilled(nElems);
                   Pal6[0].VScalc(1, 1);
-                  Pal6[0].Show2dVert((PictureBox)PicBox6[0], 0, false);
+                  Pal6[0].Show2dVert(PicBox6[0], 0, false);
                   break;
-                case 2:  // BMP
-                case 3:  // JPG
-                case 4:  // GIF
-                case 5:  // PNG
-                case 6:
+                case 2:  // BMP JPG GIF PNG
+                case 3:  // BMP
+                case 4:  // JPG
+                case 5:  // GIF
+                case 6:  // PNG
                          // Load a picture format
                   if (ToVP)
                   {
@@ -649,27 +644,26 @@ namespace GP3
                   // The dialog stream is closed because the file is reopened by name as text.
                   inputStream.Close();
                   inputStream.Dispose();
-                  tw = null;
+                  tr = null;
                   try
                   {
-                    tw = System.IO.File.OpenText(inFn);
-                    var _with1 = Pal6[0];
+                    tr = System.IO.File.OpenText(inFn);
+                    var pal = Pal6[0];
                     // The palette's item count is taken before appending, so Last can be set to
                     // that count plus the number of colours read.
-                    var sPArray_count = (uint)_with1.cVarr.Length;
-                    startIndex = _with1.items();
+                    startIndex = pal.items();
                     interrupt = false;
                     lineno = 0;
                     while (!interrupt)
                     {
-                      Fli = tw.Peek();
+                      Fli = tr.Peek();
                       if (Fli < 0)
                       {
                         interrupt = true;
                       }
                       if (!interrupt)
                       {
-                        FLitem = tw.ReadLine();
+                        FLitem = tr.ReadLine();
                         // "#RRGGBB" becomes "00RRGGBB" so it parses as hex. Tokens are split on
                         // single spaces, so a double space or an empty line produces an empty
                         // token, Parse throws, and the outer catch reports the failure.
@@ -704,7 +698,7 @@ namespace GP3
                           col = RGBToColor(red, green, blue);
                           try
                           {
-                            _with1.add(col);
+                            pal.add(col);
                             lineno++;
                           }
                           catch
@@ -717,14 +711,14 @@ namespace GP3
                         }
                       }
                     }
-                    tw.Close();
-                    tw.Dispose();
-                    _with1.Last = startIndex + lineno;
-                    _with1.Show2dVert((PictureBox)PicBox6[0], 0, false);
+                    tr.Close();
+                    tr.Dispose();
+                    pal.Last = startIndex + lineno;
+                    pal.Show2dVert(PicBox6[0], 0, false);
                   }
                   catch (System.Exception F)
                   {
-                    if (tw != null) tw.Close();
+                    if (tr != null) tr.Close();
                     System.Windows.Forms.MessageBox.Show("Reading File " + inFn + "\nFailed: " + F.Message);
                   }
                   break;
@@ -734,7 +728,7 @@ namespace GP3
             }
             finally
             {
-              if (GPopenFileDialogStream != null) ((IDisposable)GPopenFileDialogStream).Dispose();
+              if (GPopenFileDialogStream != null) GPopenFileDialogStream.Dispose();
             }
           }
         }
@@ -752,14 +746,14 @@ namespace GP3
     /// </summary>
     public void BlockRead(System.IO.Stream fi, System.Array buf, int ct, ref int BR)
     {
-      int BehavesLikeFilesize;
+      int byteRead;
       BR = 0;
       for (int i = 0; i < ct; i++)
       {
         try
         {
-          BehavesLikeFilesize = fi.ReadByte();
-          Byte b = (Byte)BehavesLikeFilesize;
+          byteRead = fi.ReadByte();
+          Byte b = (Byte)byteRead;
           System.Buffer.SetByte(buf, i, b);
           BR++;
         }
@@ -834,7 +828,7 @@ namespace GP3
           int j = 0;
           uint tj;
           int y;
-          if ((outputStream = (System.IO.Stream)GPsaveFileDialog.OpenFile()) != null)
+          if ((outputStream = GPsaveFileDialog.OpenFile()) != null)
           {
 
             outPicForm = null;
@@ -856,7 +850,7 @@ namespace GP3
                   FSpArr = Pal6[0].items();
                   // Writes the unused slot 0 and then the items() colours, as the .DAT load reads
                   // them back. Text output instead starts at index 1.
-                  FileOutput(outputStream, Pal6[0].cVarr, (int)FSpArr + 1);
+                  FileOutput(outputStream, Pal6[0].cVarr, FSpArr + 1);
                 }
                 outputStream.Close();
               }
@@ -935,7 +929,7 @@ namespace GP3
             }
             finally
             {
-              if (GPsaveFileDialogStream != null) ((IDisposable)GPsaveFileDialogStream).Dispose();
+              if (GPsaveFileDialogStream != null) GPsaveFileDialogStream.Dispose();
             }
           }
         }
@@ -1122,14 +1116,13 @@ namespace GP3
         return;
       }
 
-      var _with1 = Pal6[BoxNo];
+      var pal = Pal6[BoxNo];
       AddCol = e.Button == MouseButtons.Right;
-      ClickedItem = _with1.ClickItem(e.Y);
+      ClickedItem = pal.ClickItem(e.Y);
       crntStrip = BoxNo;
       if (ClickedItem != 0)
       {
-        var fCol = _with1.ItemColor(ClickedItem);
-        FC = fCol;
+        FC = pal.ItemColor(ClickedItem);
         SetSelectedColor(FC);
         if (CrntColorPanelOn)
         {
@@ -1138,17 +1131,17 @@ namespace GP3
           CrntClrOKBtn.PerformClick();
           UpDnClicked = true;
         }
-        StripToHexBtnArr[BoxNo].BackColor = fCol;
+        StripToHexBtnArr[BoxNo].BackColor = FC;
         SetScroll(BoxNo);
-        StartValue = _with1.Start;
+        StartValue = pal.Start;
         CrntValue = ClickedItem;
         ColorsABtns(BoxNo);
         // VScalc may clamp the start and current values, so both are read back before the view is
         // drawn.
-        _with1.VScalc(StartValue, CrntValue);
-        StartValue = _with1.Start;
-        CrntValue = _with1.Crnt;
-        _with1.Show1dVert(PicBox6[BoxNo], _with1.AdjFact);
+        pal.VScalc(StartValue, CrntValue);
+        StartValue = pal.Start;
+        CrntValue = pal.Crnt;
+        pal.Show1dVert(PicBox6[BoxNo], pal.AdjFact);
         PicBox6[BoxNo].Invalidate();
         SetScrollV(StartValue);
         CheckPalC(FC);
@@ -1163,7 +1156,7 @@ namespace GP3
         if (AddCol)
         {
           Pal6[0].add(FC);
-          Pal6[0].Show2dVert((PictureBox)PicBox6[0], 0, false);
+          Pal6[0].Show2dVert(PicBox6[0], 0, false);
         }
       }
     }
@@ -1234,22 +1227,21 @@ namespace GP3
       boxno = crntStrip;
       SetScroll(boxno);
       v = vScrollBar1.Value;
-      var _with1 = Pal6[boxno];
-      _with1.VScalc(v, CrntValue);
-      StartValue = _with1.Start;
+      var pal = Pal6[boxno];
+      pal.VScalc(v, CrntValue);
+      StartValue = pal.Start;
       // Start is overwritten with the raw scrollbar value after VScalc, so any clamping VScalc did
       // is replaced here.
-      _with1.Start = vScrollBar1.Value;
-      _with1.Show1dVert(PicBox6[boxno], _with1.AdjFact);
+      pal.Start = vScrollBar1.Value;
+      pal.Show1dVert(PicBox6[boxno], pal.AdjFact);
       PicBox6[boxno].Invalidate();
-      _with1.items();
     }
 
     private void RANDbtn_Click(System.Object sender, System.EventArgs e)
     {
       GenerateSamples(RandOpt, false);
       Migrate();
-      HexDrawAllBtn_Click((Object)sender, e);
+      HexDrawAllBtn_Click(sender, e);
     }
 
     private void GRAYbtn_Click(System.Object sender, System.EventArgs e)
@@ -1285,11 +1277,8 @@ namespace GP3
       if (nUpDn0.Value == 0)
       {
         int Ksel;
-        int KK1;
         int KK2;
-        var _with1 = selectedColor;
-        SetClrRGB(0, _with1.R, _with1.G, _with1.B);
-        KK1 = LastK1;
+        SetClrRGB(0, selectedColor.R, selectedColor.G, selectedColor.B);
         if (LastK2 != 0)
         {
           KK2 = LastK2;
@@ -1312,9 +1301,7 @@ namespace GP3
       {
         int Ksel;
         int KK1;
-        int KK2;
-        var _with1 = selectedColor;
-        SetClrRGB(0, _with1.R, _with1.G, _with1.B);
+        SetClrRGB(0, selectedColor.R, selectedColor.G, selectedColor.B);
         if (LastK1 != 0)
         {
           KK1 = LastK1;
@@ -1325,7 +1312,6 @@ namespace GP3
           KK1 = 0;
           Ksel = 0;
         }
-        KK2 = LastK2;
         LoadUpDowns(KK1, Ksel);
         DrawGradBox(KK1, Ksel);
       }

@@ -229,7 +229,7 @@ public void GetPlotColors(int a, int b, int length, int flg)
 		// Per-channel step, signed toward the end colour. For example, R1 = 0, R2 = 255 and L =
 		// 100 give Rstep = 2.55.
 		delta[i] = Math.Abs(R2 - R1);
-		Rstep[i] = (float)((float)delta[i] * (float)sgn[i] / L);
+		Rstep[i] = (float)delta[i] * sgn[i] / L;
 		int test = (byte)R1 ^ (byte)R2;
 		if (test != 0) test = 1;
 		// Bit i of PlotSgn is set only when channel i differs between the two ends. Unchanged
@@ -247,7 +247,7 @@ public void GetPlotColors(int a, int b, int length, int flg)
 				// The step is applied only while its size stays within delta. Otherwise the entry
 				// keeps R1.
 				if (Math.Abs(R) <= Math.Abs(delta[k]))
-				{ CRc[j, k] = (byte)Math.Round((double)(R1 + R));
+				{ CRc[j, k] = (byte)Math.Round(R1 + R);
 				}
 			}
 		}
@@ -405,13 +405,13 @@ public void GetMetrics(int wd, int ht, bool AdjRad)
 	DrawLines = (CircDiam < (R / (1 + sqrt3 / 2))) & EnableLines;
 		halfD = circD * 0.5f;
 		D2 = (int)Math.Round((double)(2 * circD));
-		Dh = (int)Math.Round((double)halfD);
+		Dh = (int)Math.Round(halfD);
 	for (int i = 1; i <= 6; i++)
 	{ float theta1 = (float)(Math.PI / 3.0 * i);
-		float xx = (float)(R * Math.Cos((double)theta1));
-		int X1 = (int)Math.Round((double)xx) + x;
-		float yy = (float)(R * Math.Sin((double)theta1));
-		int Y1 = -(int)Math.Round((double)yy) + y;
+		float xx = (float)(R * Math.Cos(theta1));
+		int X1 = (int)Math.Round(xx) + x;
+		float yy = (float)(R * Math.Sin(theta1));
+		int Y1 = -(int)Math.Round(yy) + y;
 		Pnode[i, 0] = X1;
 		Pnode[i, 1] = Y1;
 	}
@@ -422,14 +422,12 @@ public void ClearHBimg(bool transp)
 	HBimg = new Bitmap(HexagonBox.Width, HexagonBox.Height);
 	HexagonBox.Image = HBimg;
 	if (transp)
-	{ var col = Color.Transparent;
-		HexagonBox.BackColor = col;
+	{ HexagonBox.BackColor = Color.Transparent;
 	}
 }
 public void ClearPictureBox(PictureBox pbox, Color col)
 {	if (pbox == null) return;
 	if (pbox.IsDisposed) return;
-	var sz = pbox.Size;
 	if (pbox.Image == null) return;  // i.e., can't clear so exit
   if (pbox.Image.FrameDimensionsList == null) return;
 		// this checks for whether it is a rel. valid Bitmap -- because Gif's would be otherwise tho not tested yet.
@@ -437,8 +435,7 @@ public void ClearPictureBox(PictureBox pbox, Color col)
 	int ht = pbox.Height;
 	pbox.Image.Dispose();
 	Bitmap b = new Bitmap(wd, ht);
-	Color col1 = col;
-	ClearBitmap(b, col1);
+	ClearBitmap(b, col);
 	pbox.Image = b;
 	pbox.Invalidate();
 }
@@ -458,7 +455,7 @@ public void CrossProd(int x1a, int x2a, int x3a, int x1b, int x2b, int x3b,
 }
 
 public float VecLen(int x1a, int x2a, int x3a)
-{ float retf = (float)Math.Sqrt((double)(x1a * x1a + x2a * x2a + x3a * x3a));
+{ float retf = (float)Math.Sqrt(x1a * x1a + x2a * x2a + x3a * x3a);
 	return retf;
 }
 
@@ -490,14 +487,14 @@ public void GetCorners(int K1, int K2, float offs)
   ScaleVec(x1C, x2C, x3C, offs, out q1, out q2, out q3);
   // Corners 1 and 2 lie offs to one side of the edge at K1 and K2. Corners 4 and 3 lie on the
   // other side. Y is subtracted to return to screen coordinates.
-  GradCorners[K1, K2, 1, 0] = x1 + (int)Math.Round((double)o1);
-  GradCorners[K1, K2, 1, 1] = y1 - (int)Math.Round((double)o2);
-  GradCorners[K1, K2, 4, 0] = x1 + (int)Math.Round((double)q1);
-  GradCorners[K1, K2, 4, 1] = y1 - (int)Math.Round((double)q2);
-  GradCorners[K1, K2, 2, 0] = x2 + (int)Math.Round((double)o1);
-  GradCorners[K1, K2, 2, 1] = y2 - (int)Math.Round((double)o2);
-  GradCorners[K1, K2, 3, 0] = x2 + (int)Math.Round((double)q1);
-  GradCorners[K1, K2, 3, 1] = y2 - (int)Math.Round((double)q2);
+  GradCorners[K1, K2, 1, 0] = x1 + (int)Math.Round(o1);
+  GradCorners[K1, K2, 1, 1] = y1 - (int)Math.Round(o2);
+  GradCorners[K1, K2, 4, 0] = x1 + (int)Math.Round(q1);
+  GradCorners[K1, K2, 4, 1] = y1 - (int)Math.Round(q2);
+  GradCorners[K1, K2, 2, 0] = x2 + (int)Math.Round(o1);
+  GradCorners[K1, K2, 2, 1] = y2 - (int)Math.Round(o2);
+  GradCorners[K1, K2, 3, 0] = x2 + (int)Math.Round(q1);
+  GradCorners[K1, K2, 3, 1] = y2 - (int)Math.Round(q2);
 }
 
 public void MakeCornerTable(float offs)
@@ -670,7 +667,6 @@ public void HexDrawEdgesSetup()
 { if (HBimgChk())
   { int wd = HBimg.Width;
     int ht = HBimg.Height;
-    Rectangle r = new Rectangle(0, 0, wd, ht);
     bool adj = false;
     GetMetrics(wd, ht, adj);
     MakeCornerTable(circD);
@@ -856,11 +852,11 @@ public void DrawPalGradBox(int K1, int K2)
 
 public void Migrate()
 { for (int i = 1; i <= 6; i++)
-	{ int testq = Pal6[i].Crnt;
+	{ int crnt = Pal6[i].Crnt;
 	  // Crnt 0 means no entry is selected in that palette column, so that corner is left as it is.
-	  if ((i6ok(i)) && (testq != 0))
-	  { uint C0lr = Pal6[i].cVarr[testq];
-		  Color col = IntToColor(C0lr);
+	  if ((i6ok(i)) && (crnt != 0))
+	  { uint clr = Pal6[i].cVarr[crnt];
+		  Color col = IntToColor(clr);
 			SetClrRGB(i, col.R, col.G, col.B);
 	    Button b = GetButton(i, i, i);
 			b.BackColor = col;

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Media;
 
 namespace GP3
 {
@@ -41,7 +40,6 @@ namespace GP3
     {
       bool valid = false;
       xF = SkiBtnDLL.XY.fX; yF = SkiBtnDLL.XY.fY;
-      int x = (int)Math.Round(xF), y = (int)Math.Round(yF);
       // Only the up and left buttons move the pan; any other sender leaves the preview as it is.
       if (sender == Vski.GoUpBtn) { valid = true; PanPos.Y -= 1; }
       if (sender == Hski.GoLftBtn) { valid = true; PanPos.X -= 1; }
@@ -52,7 +50,6 @@ namespace GP3
     {
       bool valid = false;
       xF = SkiBtnDLL.XY.fX; yF = SkiBtnDLL.XY.fY;
-      int x = (int)Math.Round(xF), y = (int)Math.Round(yF);
       // Only the down and right buttons move the pan; any other sender leaves the preview as it
       // is.
       if (sender == Vski.GoDnBtn) { valid = true; PanPos.Y += 1; }
@@ -473,8 +470,7 @@ namespace GP3
      {
       Image img = Pbox.Image;
       if (img != null) Pbox.Image.Dispose();
-      Bitmap bitmap = null;
-      bitmap = new Bitmap(Pbox.Width, Pbox.Height);
+      Bitmap bitmap = new Bitmap(Pbox.Width, Pbox.Height);
       if (bitmap != null)
       {
        GP3Form.ClearBitmap(bitmap, Pbox.BackColor);
@@ -518,8 +514,7 @@ namespace GP3
      {
       Image img = Pbox.Image;
       if (img != null) Pbox.Image.Dispose();
-      Bitmap bitmap = null;
-      bitmap = new Bitmap(Pbox.Width, Pbox.Height);
+      Bitmap bitmap = new Bitmap(Pbox.Width, Pbox.Height);
       if (bitmap != null)
       {
        GP3Form.ClearBitmap(bitmap, Pbox.BackColor);
@@ -677,9 +672,7 @@ namespace GP3
     {
         if (pA != null && pB != null)
         {
-        int W0 = pB.Width;
-        int H0 = pB.Height;
-        GP3Form.PaletteArr.StatInit2d(pB, pA, 10, 10, 1);
+        StatInit2d(pB, pA, 10, 10, 1);
         }
     }
 
@@ -709,8 +702,6 @@ namespace GP3
      int Xdest = x;
      int Ydest = y;
      Point p1 = new Point(Xdest, Ydest);
-     Rectangle recDest = new Rectangle(Xdest, Ydest, bmWid, bmHt);
-     Rectangle recSrc = new Rectangle(0, 0, bmWid, bmHt);
      Graphics g = Graphics.FromImage(dest);
      g.DrawImage(src, p1);
      g.Dispose();
@@ -721,8 +712,6 @@ namespace GP3
      int Xdest = x;
      int Ydest = y;
      Point p1 = new Point(Xdest, Ydest);
-     Rectangle recDest = new Rectangle(Xdest, Ydest, bmWid, bmHt);
-     Rectangle recSrc = new Rectangle(0, 0, bmWid, bmHt);
      Graphics g = Graphics.FromImage(dest);
      g.DrawImage(src, p1);
      g.Dispose();
@@ -758,7 +747,6 @@ namespace GP3
       int Y = 0;
       int X = 0;
       int X0 = 0;
-      int Xmax = Wpic;
       RowsDone = false;
       bool xDone = true;
       while (xDone)
@@ -851,7 +839,6 @@ namespace GP3
       int Y = 0;
       int X = 0;
       int Y0 = 0;
-      int Ymax = Hpic;
       ColsDone = false;
       bool yDone = true;
       while (yDone)
@@ -886,7 +873,6 @@ namespace GP3
          if (yRep)
          { // try to make paint images along the y-axis to ya kinda copied that code
           int Hmax = (Hpic >> 1) + 1;
-          Y0 = 0;
           Y0 = 1;
           ColsDone = false;
           while (!ColsDone && (Y0 <= Hpic))
@@ -919,7 +905,6 @@ namespace GP3
      if (Pbox.Image == null) return;
      if (bitmapOK)
      {
-      int Hpic = Pbox.Height;
       if (Nelems == 0) return;
       Bitmap bmap;
       Color col;
@@ -950,7 +935,6 @@ namespace GP3
      if (Pbox.Image == null) return;
      if (bitmapOK)
      {
-      int Hpic = Pbox.Height;
       if (Nelems == 0) return;
       Bitmap bmap;
       Color col;

@@ -6,7 +6,6 @@ using System.Resources;
 using System.Security.Permissions;
 using System.Windows.Forms;
 using SkiBtnDLL;
-using System.IO.Ports;
 
 namespace GP3
 {
@@ -377,7 +376,6 @@ namespace GP3
                 {
                     HBimg.Dispose();
                 }
-                HBimg = null;
                 HBimg = new Bitmap(HexagonBox.Width, HexagonBox.Height);
                 if (HBimg != null)
                 {
@@ -407,7 +405,6 @@ namespace GP3
                 {
                     pB0img.Dispose();
                 }
-                pB0img = null;
                 pB0img = new Bitmap(PalBox0.Width, PalBox0.Height);
                 if (pB0img != null)
                 {
@@ -435,7 +432,6 @@ namespace GP3
                 {
                     GBimg.Dispose();
                 }
-                GBimg = null;
                 GBimg = new Bitmap(GradBox.Width, GradBox.Height);
                 if(GBimg != null)
                 {
@@ -475,7 +471,6 @@ namespace GP3
                     {
                         PGBimg.Dispose();
                     }
-                    PGBimg = null;
                     PGBimg = new Bitmap(PalGradBox.Width, PalGradBox.Height);
                     PalGradBox.Image = PGBimg;
                     PalGradBox.Invalidate();
@@ -1083,7 +1078,6 @@ namespace GP3
                 return;
             }
             int pos = CrntTxtBox.SelectionStart;
-            int sel = CrntTxtBox.SelectionLength;
             int line = CrntTxtBox.Text.Substring(0, pos).Split('\n').Length - 1;
             // Returns without change when the box is empty or the caret is past the last line.
             if (line < 0 || line >= CrntTxtBox.Lines.Length)
@@ -1122,7 +1116,6 @@ namespace GP3
             if (sendKeyMsg)
             {
                 int pos = CrntTxtBox.SelectionStart;
-                int sel = CrntTxtBox.SelectionLength;
                 int line = CrntTxtBox.Text.Substring(0, pos).Split('\n').Length - 1;
                 if (line >= 0 && line < CrntTxtBox.Lines.Length)
                 {

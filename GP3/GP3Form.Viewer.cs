@@ -4,7 +4,6 @@ using System.Drawing.Imaging;
 using System.Linq;
 using System.Windows.Forms;
 using SkiBtnDLL;
-using GP3;
 
 namespace GP3
 {
@@ -148,15 +147,15 @@ namespace GP3
             Cursor c = Cursor.Current; Cursor.Current = Cursors.WaitCursor;
             // The division truncates, so output columns left over beyond a whole multiple of scale
             // stay blank.
-            int iwcale = (int)(1.0 * wd / (scale * 1.0));
-            int jhcale = (int)(1.0 * ht / (scale * 1.0));
+            int srcCols = (int)(1.0 * wd / (scale * 1.0));
+            int srcRows = (int)(1.0 * ht / (scale * 1.0));
             int i = x1, j = y1, b, h;
             int inSIM = 0, inSJM = 0;
             int bmX = bm.Width, bmY = bm.Height;
             int ii, jj;
 
             j = y1;
-            for (h = 0; h < jhcale; h++)
+            for (h = 0; h < srcRows; h++)
             {
                 // This stops at the source edge, so a region near the right or bottom leaves the
                 // rest of the output transparent.
@@ -165,10 +164,10 @@ namespace GP3
                 {
                     i = x1; b = 0; ii = 0;
                     //  must handle bitmaps with x,y sizes that are not multiples of scale
-                    for (b = 0; b < iwcale; b++)
+                    for (b = 0; b < srcCols; b++)
                     {
                         if (i >= bmX) { break; }
-                        Color dColor = (Color)bm.GetPixel(i, j);
+                        Color dColor = bm.GetPixel(i, j);
                         for (inSIM = 1; inSIM <= scale; inSIM++)
                         {
                             inBM.SetPixel(ii, inSJM, dColor); ii++;
@@ -200,14 +199,14 @@ namespace GP3
             // These are the numbers of whole source pixels that fit the output. For example, a 400
             // by 300 box at scale 8 takes 50 by 37 source pixels, so the last 4 output rows stay
             // blank.
-            int iwcale = (int)(1.0 * wd / (scale * 1.0));
-            int jhcale = (int)(1.0 * ht / (scale * 1.0));
+            int srcCols = (int)(1.0 * wd / (scale * 1.0));
+            int srcRows = (int)(1.0 * ht / (scale * 1.0));
             int i = x1, j = y1;
-            int u = x1 + iwcale - 1, v = y1 + jhcale - 1; // end of source scanning
+            int u = x1 + srcCols - 1, v = y1 + srcRows - 1; // end of source scanning
             int s = scale - 1; // usually 1, 3 or 7
-            int inREW = 0, inREH = 0, inSIM = 0, inSJM = 0;
+            int inREW = 0, inSJM = 0;
             int x = bm.Width, y = bm.Height;
-            int rIW = wd, rIH = ht;
+            int rIH = ht;
             // The scan end is clamped to the last real source column and row, so panning near the
             // edge never reads outside the bitmap.
             if (u >= x) { u = x - 1; }
@@ -215,7 +214,7 @@ namespace GP3
             if (v >= y) { v = y - 1; }
             else if (v < 0) { v = 0; }
 
-            int ii, jj; int inSIMe, inSJMe; int l3;
+            int inSIMe; int l3;
 
             // Each source pixel fills one scale-sized cell.
             j = y1; inSJM = 0; r.Width = scale; r.Height = scale;
@@ -229,7 +228,7 @@ namespace GP3
                 while (i <= u)
                 {
                     r.X = inREW;
-                    Color dColor = (Color)bm.GetPixel(i, j);
+                    Color dColor = bm.GetPixel(i, j);
                     p.Color = dColor;
                     // The same clamp is applied across the row, ending it when a block would start
                     // past the output width.
@@ -252,8 +251,8 @@ namespace GP3
         {
             int raw;
 
-            raw = (int)(v / mod);
-            return (int)(raw * mod);
+            raw = v / mod;
+            return raw * mod;
         }
 
         /// <summary>
@@ -271,7 +270,7 @@ namespace GP3
             Graphics g;
 
             wid = pB.Size.Width; if (pB.Size.Height > wid) { wid = pB.Size.Height; }
-            wid = (int)wid / scale;
+            wid = wid / scale;
 
             inX = InLoc.X; 
             inY = InLoc.Y; 
@@ -434,11 +433,7 @@ namespace GP3
         /// </summary>
         public void PutBitmap(Bitmap src, Image dest, int x, int y, int bmWid, int bmHt)
         {
-            int pbX, pbY;
-
-            pbX = x; pbY = y;
-            Point pbP = new Point(pbX, pbY); Rectangle pbD = new Rectangle(pbX, pbY, bmWid, bmHt);
-            Rectangle pbS = new Rectangle(0, 0, bmWid, bmHt);
+            Point pbP = new Point(x, y);
             Graphics g;
 
             g = System.Drawing.Graphics.FromImage(dest);
@@ -506,7 +501,6 @@ namespace GP3
             RBmulfy = (1.0 * PanPicBoxSize.Height) / (1.0 * VPscale * VPFimgSize.Height);
             RBwidth = (int)Math.Round(RBmulfx * PanPicBoxSize.Width); RBheight = (int)Math.Round(RBmulfy * PanPicBoxSize.Height);
 
-            wd = RBwidth; ht = RBheight;
             // With no selection active, the frame size is zero, so later centering offsets become
             // zero as well.
             if (RBstate != RBstates.NoRB) { wd = RBwidth; ht = RBheight; }
@@ -526,8 +520,8 @@ namespace GP3
             PanLimits.X = 0; PanLimits.Y = 0; if (!VPPanelOn | !ImageLoaded) { return; }
             int wd, ht;
 
-            wd = VPFimgSize.Width - (int)(PanPicBoxSize.Width / VPscale);
-            ht = VPFimgSize.Height - (int)(PanPicBoxSize.Height / VPscale);
+            wd = VPFimgSize.Width - PanPicBoxSize.Width / VPscale;
+            ht = VPFimgSize.Height - PanPicBoxSize.Height / VPscale;
             if (wd > 0)
             {
                 PanLimits.X = wd; Hski.Enabled = true; Hski.SetHRange(0, wd);
@@ -606,11 +600,10 @@ namespace GP3
                 startPoint = Cursor.Position;
 
                 // The frame is centered on the cursor by moving its corner back by half its size.
-                startPoint.X = (int)(startPoint.X - halfX);
-                startPoint.Y = (int)(startPoint.Y - halfY);
+                startPoint.X = startPoint.X - halfX;
+                startPoint.Y = startPoint.Y - halfY;
 
-                Point rectOrigin = new Point(startPoint.X, startPoint.Y);
-                Point txrO = PanPicBox.PointToClient(rectOrigin);
+                Point txrO = PanPicBox.PointToClient(startPoint);
                 CheckIfInMoveRegion(txrO);
 
                 if (InMoveRgnX == true) { VPRCdX = 0; }
@@ -656,8 +649,8 @@ namespace GP3
                     // leave trails of frames.
                     ControlPaint.DrawReversibleFrame(theRectangle, rubberColor, System.Windows.Forms.FrameStyle.Dashed);
                 }
-                newPos.X = (int)(newPos.X - halfX);
-                newPos.Y = (int)(newPos.Y - halfY);
+                newPos.X = newPos.X - halfX;
+                newPos.Y = newPos.Y - halfY;
 
                 REPrectTL = newPos;
                 REPrect.Location = REPrectTL;
@@ -693,7 +686,6 @@ namespace GP3
                 if ((e.Button & MouseButtons.Left) == MouseButtons.Left)
                 {
                     LbtnDown = true;
-                    Control p = (Control)sender;
 
                     startPoint.X = e.X;
                     startPoint.Y = e.Y;
@@ -720,18 +712,18 @@ namespace GP3
         private void PanPicBox_MouseUp(object sender, MouseEventArgs e)
         {
             if (RBstate == RBstates.NoRB) { return; }
-            int inLV, inTV, ax, iwcale, bx, cx;
+            int inLV, inTV, ax, ay, bx, cx;
 
             // Only a left release commits, as only a left press sets startPoint in box coordinates.
             if (RBstate == RBstates.FBandOn & RBaShown & (e.Button & MouseButtons.Left) == MouseButtons.Left)
             {
-                ax = (int)startPoint.X;
-                iwcale = (int)startPoint.Y;
+                ax = startPoint.X;
+                ay = startPoint.Y;
                 // The frame's box position is converted to image pixels by the box-to-image ratio.
                 // For example, a 400 wide box, a 1000 wide image and a left edge at 100 give pixel
                 // 250.
                 PanPos.X = (int)Math.Round(VPFimgSize.Width * ((ax - RBwidth / 2.0) / PanPicBoxSize.Width));
-                PanPos.Y = (int)Math.Round(VPFimgSize.Height * ((iwcale - RBheight / 2.0) / PanPicBoxSize.Height));
+                PanPos.Y = (int)Math.Round(VPFimgSize.Height * ((ay - RBheight / 2.0) / PanPicBoxSize.Height));
                 // A frame centred near the left or top edge starts at the image's edge.
                 if (PanPos.X < 0) { PanPos.X = 0; } if (PanPos.Y < 0) { PanPos.Y = 0; }
                 REPimg = GetScaledCopy(VPFimg, PanPos.X, PanPos.Y, HexagonBox.Width, HexagonBox.Height, VPscale);
@@ -751,7 +743,6 @@ namespace GP3
                 // Top are its top-left corner.
                 ControlPaint.DrawReversibleFrame(theRectangle, rubberColor, FrameStyle.Dashed);
                 theRectangle = Rectangle.FromLTRB(Math.Min(theRectangle.Left, theRectangle.Right), Math.Min(theRectangle.Top, theRectangle.Bottom), Math.Max(theRectangle.Left, theRectangle.Right), Math.Max(theRectangle.Top, theRectangle.Bottom));
-                inLV = theRectangle.Left; inTV = theRectangle.Top;
 
 
                 Rectangle r = new Rectangle(theRectangle.Left, theRectangle.Top, theRectangle.Right, theRectangle.Bottom);

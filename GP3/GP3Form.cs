@@ -5,7 +5,7 @@ using System.Threading;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
-using SkiBtnDLL; using GP3;
+using SkiBtnDLL;
 
 namespace GP3 {
   public partial class GP3Form : Form {
