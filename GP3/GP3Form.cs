@@ -370,8 +370,8 @@ namespace GP3 {
       for (int i=0;i<=2;i++) {b=(byte)(ROR((uint)v,(8*i)) & 0xFF); s=HexDigit((byte)(b/16))+HexDigit((byte)(b%16))+s;}
       return s;
     }
-    public static Color RGBToColor(byte R,byte G,byte B) { Color c = Color.FromArgb(R,G,B);return c; }
-    public static Color ARGBToColor(byte A,byte R, byte G, byte B) {  Color c = Color.FromArgb(A,R,G,B);return c; }
+    public static Color RGBToColor(byte R,byte G,byte B) { return Color.FromArgb(R,G,B); }
+    public static Color ARGBToColor(byte A,byte R, byte G, byte B) { return Color.FromArgb(A,R,G,B); }
     /// <summary>
     /// Compares RGB only, so colours that differ only in alpha count as equal.
     /// </summary>
